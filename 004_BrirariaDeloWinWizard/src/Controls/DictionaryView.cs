@@ -64,13 +64,13 @@ namespace Briraria.Delo.WinWizard.Controls
         }
 
         /// <summary>
-        /// Focusing raises the row's Enter event, and that handler sets SelectedRow. A null row
-        /// leaves the selection as it is.
+        /// Selecting raises the row's Enter event, and that handler sets SelectedRow. A null row
+        /// leaves the selection as it is. (Under Mono, Focus on a row raises no Enter.)
         /// </summary>
         public void Select(DictionaryViewRow row)
         {
             if (row != null)
-                row.Focus();
+                row.Select();
         }
 
         public void RefreshView()

@@ -184,10 +184,10 @@ namespace Briraria.Delo.WinWizard.Controls
                 _labels[2*i+1].Top = top;
                 _labels[2*i+1].MaximumSize = new Size(ClientSize.Width - _labels[2*i+1].Left - 2, 0);
 
-                // The value drops below its key when Bottom is requested or the room left is too
+                // The value drops below its key when Under is requested or the room left is too
                 // small. With width 300 and key Right 270, 300-270-20=10 is less than Left 15, so
                 // it goes below.
-                if (ValuePosition == ValuePosition.Bottom || ClientSize.Width - _labels[2*i+1].Right - 20 < _labels[2*i+1].Left)
+                if (ValuePosition == ValuePosition.Under || ClientSize.Width - _labels[2*i+1].Right - 20 < _labels[2*i+1].Left)
                 {
                     _labels[2*i+2].Top = _labels[2*i+1].Bottom + 4;
                     _labels[2*i+2].Left = _labels[2*i+1].Left;

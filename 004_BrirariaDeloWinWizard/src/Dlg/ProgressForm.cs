@@ -14,6 +14,7 @@ namespace Briraria.Delo.WinWizard.Dlg
         public CompliteType ProgressResult { get; private set; }
 
         private bool _canceled;
+        private bool _stopping;
         
         public ProgressForm()
         {
@@ -187,6 +188,7 @@ namespace Briraria.Delo.WinWizard.Dlg
                 Position = Min;
                 // Already on the UI thread, so the field is set directly.
                 _canceled = false;
+                _stopping = false;
                 ShowInTaskbar = false;
                 ShowDialog();
             }
@@ -200,9 +202,13 @@ namespace Briraria.Delo.WinWizard.Dlg
         public void StartModalProgress(WaitCallback callback)
         {
             // The work is queued before ShowDialog, because on the UI thread that call does not
-            // return until StopProgress hides the form.
+            // return until StopProgress hides the form. It is queued through the message loop, so
+            // that it starts once the dialog runs: a callback that ended before the dialog's window
+            // existed would stop it too early and leave it open.
+            if (!IsHandleCreated)
+                CreateHandle();
             if (callback != null) 
-                ThreadPool.QueueUserWorkItem(callback);
+                BeginInvoke(new MethodInvoker(() => ThreadPool.QueueUserWorkItem(callback)));
 
             DoStartModalProgress(this, EventArgs.Empty);
         }
@@ -216,9 +222,15 @@ namespace Briraria.Delo.WinWizard.Dlg
             }
             else
             {
-                // The bar is filled to Max before hiding, so a stop always shows completion.
+                // The bar is filled to Max before hiding, so a stop always shows completion. A modal
+                // run ends through DialogResult: under Mono, a modal dialog that is only hidden
+                // leaves the other windows disabled.
                 Position = Max;
-                Hide();
+                _stopping = Modal;
+                if (Modal)
+                    DialogResult = DialogResult.OK;
+                else
+                    Hide();
             }
         }
 
@@ -236,6 +248,8 @@ namespace Briraria.Delo.WinWizard.Dlg
         {
             // Every close, including the close box, is refused and turned into a cancel request.
             // The form only goes away through StopProgress.
+            if (_stopping)
+                return;
             e.Cancel = true;
             Canceled = true;
         }

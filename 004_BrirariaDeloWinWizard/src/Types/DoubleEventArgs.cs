@@ -15,4 +15,11 @@ namespace Briraria.Delo.WinWizard.Types
         /// <summary> Значение параметра </summary>
         public int Value { get; set; }
     }
+
+    /// <summary> Аргументы события, состоящие из одного параметра типа string </summary>
+    public class StringEventArgs : EventArgs
+    {
+        /// <summary> Значение параметра </summary>
+        public string Value { get; set; }
+    }
 }

@@ -137,5 +137,14 @@ namespace Briraria.Delo.WinWizard.Types
             // Same as SetControlColor with the current theme.
             SetControlColor(colorType, ctrls);
         }
+
+        /// <summary> Выбросить исключение, если условие выполнено </summary>
+        /// <param name="condition"> Условие ошибки </param>
+        /// <param name="message"> Текст ошибки </param>
+        public static void ErrorIf(bool condition, string message)
+        {
+            if (condition)
+                throw new System.InvalidOperationException(message);
+        }
     }
 }

@@ -29,7 +29,7 @@ namespace Briraria.Delo.WinWizard.Wizard
         public override bool CanNext()
         {
             // The index is reset here, and btnNext_Click then increments it, so 1 becomes 2.
-            base.Session.PageIndex = 1;
+            Session.PageIndex = 1;
             return true;
         }
 
@@ -97,8 +97,8 @@ namespace Briraria.Delo.WinWizard.Wizard
             base.btnPrev.Enabled = false;
             // The session keys ExitPageText and ExitPageNote override the built-in texts. When a
             // key is absent, the default is shown.
-            this.lblExit.Text = base.Session.GetValue("ExitPageText", "Конфигурирование выбранного процесса завершено");
-            this.lblNote.Text = base.Session.GetValue("ExitPageNote", "Для конфигурирования других процессов нажмите кнопку Далее.\r\n\r\nДля выхода из программы нажмите кнопку Выход.");
+            this.lblExit.Text = Session.GetValue("ExitPageText", "Конфигурирование выбранного процесса завершено");
+            this.lblNote.Text = Session.GetValue("ExitPageNote", "Для конфигурирования других процессов нажмите кнопку Далее.\r\n\r\nДля выхода из программы нажмите кнопку Выход.");
             base.btnCancel.Text = "Выход";
         }
     }

@@ -30,7 +30,7 @@ namespace Briraria.Delo.WinWizard.Wizard
         {
             // This resets the index the same way as on ExitPage: 1 here becomes 2 after
             // btnNext_Click increments it.
-            base.Session.PageIndex = 1;
+            Session.PageIndex = 1;
             return true;
         }
 
@@ -99,8 +99,8 @@ namespace Briraria.Delo.WinWizard.Wizard
             base.btnPrev.Enabled = false;
             // The session keys FatalPageText and FatalPageNote replace the default texts when they
             // are present.
-            this.lblExit.Text = base.Session.GetValue("FatalPageText", "Работа программы конфигурирования процессов системы Дело завершилась преждевременно");
-            this.lblNote.Text = base.Session.GetValue("FatalPageNote", "Работа программы конфигурирования процессов системы Дело завершилась преждевременно из-за ошибки.\r\n\r\nДля конфигурирования других процессов нажмите кнопку Далее.\r\nДля выхода из программы нажмите кнопку Выход.");
+            this.lblExit.Text = Session.GetValue("FatalPageText", "Работа программы конфигурирования процессов системы Дело завершилась преждевременно");
+            this.lblNote.Text = Session.GetValue("FatalPageNote", "Работа программы конфигурирования процессов системы Дело завершилась преждевременно из-за ошибки.\r\n\r\nДля конфигурирования других процессов нажмите кнопку Далее.\r\nДля выхода из программы нажмите кнопку Выход.");
             base.btnCancel.Text = "Выход";
         }
     }

@@ -31,7 +31,7 @@ namespace Briraria.Delo.WinWizard.Wizard
 
         private void btnCancel_Click(object sender, EventArgs e)
         {
-            base.Session.WizardParent.Close();
+            Session.WizardParent.Close();
         }
 
         private void btnNext_Click(object sender, EventArgs e)
@@ -41,8 +41,8 @@ namespace Briraria.Delo.WinWizard.Wizard
                 // The current page's values are saved before the next page is created. PageIndex
                 // moves only after that page exists.
                 this.SaveSession();
-                base.Session.CreatePage(this.NextPageType());
-                base.Session.PageIndex++;
+                Session.CreatePage(this.NextPageType());
+                Session.PageIndex++;
             }
         }
 
@@ -51,8 +51,8 @@ namespace Briraria.Delo.WinWizard.Wizard
             if (this.CanPrev())
             {
                 this.SaveSession();
-                base.Session.CreatePage(this.PrevPageType());
-                base.Session.PageIndex--;
+                Session.CreatePage(this.PrevPageType());
+                Session.PageIndex--;
             }
         }
 

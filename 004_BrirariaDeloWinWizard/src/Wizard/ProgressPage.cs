@@ -31,10 +31,10 @@ namespace Briraria.Delo.WinWizard.Wizard
                 // Invoke blocks the worker until the UI thread has handled the outcome.
                 base.Invoke(method, new object[] { cause });
             }
-            else if (base.Session.GetValue("SILENT", "") == "1")
+            else if (Session.GetValue("SILENT", "") == "1")
             {
                 // In silent mode the wizard closes on any outcome, and no result page is shown.
-                base.Session.WizardParent.Close();
+                Session.WizardParent.Close();
             }
             else
             {
@@ -42,18 +42,18 @@ namespace Briraria.Delo.WinWizard.Wizard
                 switch (cause)
                 {
                     case Types.CompliteType.Success:
-                        base.Session.CreatePage(typeof(ExitPage));
+                        Session.CreatePage(typeof(ExitPage));
                         break;
 
                     case Types.CompliteType.Canceled:
-                        base.Session.CreatePage(typeof(FatalPage));
+                        Session.CreatePage(typeof(FatalPage));
                         break;
 
                     case Types.CompliteType.Failed:
-                        base.Session.CreatePage(typeof(FatalPage));
+                        Session.CreatePage(typeof(FatalPage));
                         break;
                 }
-                base.Session.PageIndex++;
+                Session.PageIndex++;
             }
         }
 
@@ -103,7 +103,7 @@ namespace Briraria.Delo.WinWizard.Wizard
             // Back and Next stay disabled while the work runs.
             base.btnNext.Enabled = false;
             this.lblTopHeader.Text = "Выполнение операции";
-            this.lblTopComment.Text = base.Session.CurrentAddin.GetOperName();
+            this.lblTopComment.Text = Session.CurrentAddin.GetOperName();
             // The work runs off the UI thread so the page keeps updating. This is why the
             // callbacks below must Invoke.
             ThreadPool.QueueUserWorkItem(new WaitCallback(this.StartInstall));
@@ -178,26 +178,26 @@ namespace Briraria.Delo.WinWizard.Wizard
         {
             // When CONFIGONLYFILE is set, the session is saved to that file instead of running the
             // add-in's installation.
-            string path = base.Session.Get(SystemParams.CONFIGONLYFILE, "");
+            string path = Session.Get(SystemParams.CONFIGONLYFILE, "");
 
             if (string.IsNullOrEmpty(path))
             {
                 // This path never calls Complite itself. The page changes only if Complite is
                 // called through the IProgress passed to Install.
-                base.Session.CurrentAddin.Install(this);
+                Session.CurrentAddin.Install(this);
                 return;
             }
 
             try
             {
-                base.Session.SaveToFile(path);
+                Session.SaveToFile(path);
                 this.Complite(Types.CompliteType.Success);
             }
             catch (Exception exception)
             {
                 // The error is shown before Complite, so the user sees it while still on the
                 // progress page.
-                this.ShowAdditionalMessage(base.Session.Get(SystemParams.DialogCaption, ""), "Выполнение операции завершилось неудачей", exception.ToString());
+                this.ShowAdditionalMessage(Session.Get(SystemParams.DialogCaption, ""), "Выполнение операции завершилось неудачей", exception.ToString());
                 this.Complite(Types.CompliteType.Failed);
             }
         }
