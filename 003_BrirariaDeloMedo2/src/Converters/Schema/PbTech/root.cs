@@ -329,13 +329,6 @@ namespace Briraria.Delo.Medo2.Converters.Schema.PbTech {
             fkc.AcceptRejectRule = global::System.Data.AcceptRejectRule.None;
             fkc.DeleteRule = global::System.Data.Rule.Cascade;
             fkc.UpdateRule = global::System.Data.Rule.Cascade;
-            fkc = new global::System.Data.ForeignKeyConstraint("accomp_isn_contact", new global::System.Data.DataColumn[] {
-                        this.tableaccomp.accomp_IdColumn}, new global::System.Data.DataColumn[] {
-                        this.tableisn_contact.accomp_IdColumn});
-            this.tableisn_contact.Constraints.Add(fkc);
-            fkc.AcceptRejectRule = global::System.Data.AcceptRejectRule.None;
-            fkc.DeleteRule = global::System.Data.Rule.Cascade;
-            fkc.UpdateRule = global::System.Data.Rule.Cascade;
             fkc = new global::System.Data.ForeignKeyConstraint("object_accomp", new global::System.Data.DataColumn[] {
                         this.table_object.object_IdColumn}, new global::System.Data.DataColumn[] {
                         this.tableaccomp.object_IdColumn});
@@ -466,6 +459,15 @@ namespace Briraria.Delo.Medo2.Converters.Schema.PbTech {
                         this.tableisn_contact.accomp_IdColumn}, false);
             this.relationaccomp_isn_contact.Nested = true;
             this.Relations.Add(this.relationaccomp_isn_contact);
+            // The second key on isn_contact is added once its nested relation exists: a nested
+            // relation is refused while the child table holds a key that no relation matches yet.
+            fkc = new global::System.Data.ForeignKeyConstraint("accomp_isn_contact", new global::System.Data.DataColumn[] {
+                        this.tableaccomp.accomp_IdColumn}, new global::System.Data.DataColumn[] {
+                        this.tableisn_contact.accomp_IdColumn});
+            this.tableisn_contact.Constraints.Add(fkc);
+            fkc.AcceptRejectRule = global::System.Data.AcceptRejectRule.None;
+            fkc.DeleteRule = global::System.Data.Rule.Cascade;
+            fkc.UpdateRule = global::System.Data.Rule.Cascade;
             this.relationobject_accomp = new global::System.Data.DataRelation("object_accomp", new global::System.Data.DataColumn[] {
                         this.table_object.object_IdColumn}, new global::System.Data.DataColumn[] {
                         this.tableaccomp.object_IdColumn}, false);
