@@ -3,9 +3,6 @@ using System.Xml.Serialization;
 using System.Xml;
 using System.Runtime.Remoting.Messaging;
 
-using Briraria.Utils;
-using IIS = IIS.PKZI;
-using Briraria.Delo.RestEntities;
 using Briraria.Delo.Medo2.Common.XSD.IEDMS_27;
 using notificationTypeEx = Briraria.Delo.Medo2.Common.XSD.IEDMS_27.notificationType;
 

@@ -3,9 +3,6 @@ using System.Xml.Serialization;
 using System.Xml;
 using System.Runtime.Remoting.Messaging;
 
-using Briraria.Utils;
-using IIS = IIS.PKZI;
-using Briraria.Delo.RestEntities;
 
 namespace Briraria.Delo.Medo2.Common.XSD.IEDMS_27
 {
