@@ -234,16 +234,11 @@ namespace Briraria.Delo.Medo2.Common.Resources {
         
         /// <summary>
         ///   Ищет локализованную строку, похожую на &lt;?xml version=&quot;1.0&quot; encoding=&quot;utf-8&quot;?&gt;
-        /// &lt;!-- Rev. 1.0 --&gt;
-        /// &lt;xs:schema
-        ///		xmlns:xs=&quot;http://www.w3.org/2001/XMLSchema&quot;
-        ///		elementFormDefault=&quot;unqualified&quot;
-        ///		attributeFormDefault=&quot;unqualified&quot;
-        ///		targetNamespace=&quot;http://www.medo.gov.ru/items/idms/xml/container/1.0&quot;&gt;
-        ///  &lt;xs:element name=&quot;self-containing&quot; type=&quot;selfContainingType&quot;/&gt;
-        ///  &lt;xs:complexType name=&quot;selfContainingType&quot;&gt;
-        ///    &lt;xs:sequence&gt;
-        ///      &lt;xs:element name=&quot;name&quot; t [остальной текст сокращен]&quot;;，
+        ///&lt;xs:schema xmlns:xs=&quot;http://www.w3.org/2001/XMLSchema&quot; xmlns:c=&quot;http://minsvyaz.ru/container&quot; targetNamespace=&quot;http://minsvyaz.ru/container&quot; elementFormDefault=&quot;qualified&quot; attributeFormDefault=&quot;unqualified&quot;&gt;
+        ///  &lt;xs:element name=&quot;container&quot;&gt;
+        ///    &lt;xs:complexType&gt;
+        ///      &lt;xs:sequence&gt;
+        ///        &lt;xs:element name=&quot;requisites&quot;&gt; [остальной текст сокращен]&quot;;，
         ///  подобную (Строка).
         /// </summary>
         public static string IEDMS_Container_1_0 {
@@ -255,7 +250,7 @@ namespace Briraria.Delo.Medo2.Common.Resources {
         }
         
         /// <summary>
-        ///   Ищет локализованную строку, похожую на http://www.medo.gov.ru/items/idms/xml/container/1.0.
+        ///   Ищет локализованную строку, похожую на http://minsvyaz.ru/container.
         /// </summary>
         public static string IEDMS_Container_TargetNamespace {
             get {
