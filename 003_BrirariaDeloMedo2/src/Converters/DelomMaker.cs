@@ -50,7 +50,7 @@ namespace Briraria.Delo.Medo2.Converters
             //заполняем delom информацией из сообщения (регистр.штамп и визуализация шт.подписи).
             delomXml = RefillDelomFromMessage(delomXml, msg);
 
-            var documentDelomRoot = XmlSerializationHelper.DeserializeFromXml<document>(delomXml);
+            var documentDelomRoot = XmlSerializationHelper.DeserializeFromXml<Delom.document>(delomXml);
 
             string archiveTempDir = tools.TempManager.GetNewTempDirectory();
             List<FileInfo> allArchivedFiles = new List<FileInfo>();
@@ -128,7 +128,7 @@ namespace Briraria.Delo.Medo2.Converters
 
         private string RefillDelomFromMessage(string delomXml, Message msg)
         {
-            var delomRoot = XmlSerializationHelper.DeserializeFromXml<document>(delomXml);
+            var delomRoot = XmlSerializationHelper.DeserializeFromXml<Delom.document>(delomXml);
 
             string documentFileName = delomRoot.filename;
             

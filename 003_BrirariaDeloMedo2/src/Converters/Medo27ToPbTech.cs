@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using Briraria.Delo.Medo2.Converters.Profile;
 using System.Xml;
 using Briraria.Delo.Medo2.Converters.Container;
 using Briraria.Delo.Medo2.Converters.Passport;

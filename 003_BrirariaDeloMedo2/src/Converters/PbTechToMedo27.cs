@@ -232,7 +232,7 @@ namespace Briraria.Delo.Medo2.Converters
     	{
             var tech = techHelper.TechRoot;
 
-            var mainRcObject = tech.Items().Single(x => x.main == "true");
+            var mainRcObject = tech.Items<rootObject>().Single(x => x.main == "true");
 
             if (mainRcObject.sev_ass == null)
                 throw new Exception("В техническом паспорте отсутствуют данные sev_assosiation. Формирование паспорта контейнера невозможно.");
@@ -288,7 +288,7 @@ namespace Briraria.Delo.Medo2.Converters
             var container = (Briraria.Delo.Medo2.Converters.Container.container)XmlSerializationHelper.DeserializeFromXml<Briraria.Delo.Medo2.Converters.Container.container>(xmlContainer);
 
             var tech = techHelper.TechRoot;
-            var mainRcObject = tech.Items().Single(x => x.main == "true");
+            var mainRcObject = tech.Items<rootObject>().Single(x => x.main == "true");
             // A "toorganization" parameter overrides RecipientName as the recipient passed to link
             // filling.
             var recipient = techMessage.Params.ContainsKey("toorganization") ? techMessage.Params["toorganization"] : techMessage.RecipientName;
