@@ -63,7 +63,7 @@ namespace Briraria.Delo.Medo2.Converters.Utils
             return XmlSerializationHelper.SerializeToXml(o, null, encoding);
         }
 
-        public static string SerializeToXml(object o)
+        public static string SerializeToXml(this object o)
         {
             return XmlSerializationHelper.SerializeToXml(o, null, null);
         }
@@ -86,7 +86,7 @@ namespace Briraria.Delo.Medo2.Converters.Utils
         /// <typeparam name="T">Тип, в который требуется десериализовать</typeparam>
         /// <param name="xml">XML-представление объекта</param>
         /// <returns>Объект</returns>
-        public static T DeserializeFromXml<T>(string xml)
+        public static T DeserializeFromXml<T>(this string xml)
         {
             // With normalization off, whitespace and line breaks in attribute values stay as
             // written and the character range is not checked. A null resolver means no external
