@@ -16,11 +16,14 @@ namespace Briraria.Delo.Medo2.Converters
         {
             TempManager = new TempManager(this);
             Logger = new Logger();
+            CryHelper = new CryHelper();
         }
 
         public TempManager TempManager { get; private set; }
 
         public Logger Logger { get; private set; }
+
+        public CryHelper CryHelper { get; private set; }
 
         public void SetParm(string parmName, string parmValue)
         {
