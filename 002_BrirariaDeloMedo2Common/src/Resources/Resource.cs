@@ -141,8 +141,8 @@ namespace Briraria.Delo.Medo2.Common.Resources {
         /// </summary>
         public static string IEDMS_2_2 {
             get {
-                // elementFormDefault is unqualified, so local elements in a valid envelope carry
-                // no namespace.
+                // The IEDMS 2.2 passport: xdms:communication with xdms:version 2.2, elements and
+                // attributes qualified by the passport namespace.
                 return ResourceManager.GetString("IEDMS_2_2", resourceCulture);
             }
         }
@@ -209,7 +209,7 @@ namespace Briraria.Delo.Medo2.Common.Resources {
         /// </summary>
         public static string IEDMS_2_7 {
             get {
-                // Uses the 2.7 model and envelope files, with unqualified local elements.
+                // The IEDMS 2.7 passport: as IEDMS_2_2, with xdms:version 2.7.
                 return ResourceManager.GetString("IEDMS_2_7", resourceCulture);
             }
         }
