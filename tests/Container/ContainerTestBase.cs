@@ -22,7 +22,6 @@ namespace Tests.Container
     public abstract class ContainerTestBase : ConvertersTestBase
     {
         protected static readonly string Stores = MakeStores();
-        protected static readonly string[] Signers = { "Иванов", "Петров", "Сидоров" };
 
         protected ContainerTestBase()
         {
