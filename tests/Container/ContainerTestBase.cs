@@ -13,6 +13,12 @@ using Xunit;
 
 namespace Tests.Container
 {
+    /// <summary>The container tests set EOSPKI_STORES for the process, so they run alone.</summary>
+    [CollectionDefinition("Container", DisableParallelization = true)]
+    public class ContainerCollection
+    {
+    }
+
     /// <summary>
     /// Container messages for the tests: a passport with two authors (three signatures), three
     /// addressees, the document, an attachment, stamp images and CMS signatures made with
