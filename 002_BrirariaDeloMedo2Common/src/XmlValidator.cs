@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Xml;
 using System.Xml.Schema;
 
@@ -29,8 +30,9 @@ namespace Briraria.Delo.Medo2.Common
         }
 
         /// <summary>
-        /// Проверяет весь документ по схемам. Элементы, которых схемы не объявляют (например,
-        /// корневой Configuration), проверяются нестрого, объявленные в них - строго.
+        /// Проверяет документ по схемам: каждый элемент, объявленный в схемах (сам корень или
+        /// разделы под ним), проверяется строго; необъявленные (например, корневой Configuration)
+        /// не проверяются.
         /// </summary>
         /// <returns>true - ошибок нет</returns>
         public bool Validate(string xml, string[] schemas)
@@ -40,13 +42,21 @@ namespace Briraria.Delo.Medo2.Common
             foreach (var schema in schemas)
                 using (var schemaReader = XmlReader.Create(new StringReader(schema)))
                     settings.Schemas.Add(_targetNamespace, schemaReader);
+            settings.Schemas.Compile();
             settings.ValidationEventHandler += (sender, e) =>
             {
                 if (e.Severity == XmlSeverityType.Error)
                     _errors.Add(e.Message);
             };
-            using (var reader = XmlReader.Create(new StringReader(xml), settings))
-                while (reader.Read()) { }
+            var doc = new XmlDocument { XmlResolver = null };
+            doc.LoadXml(xml);
+            Func<XmlElement, bool> declared = e => settings.Schemas.GlobalElements.Contains(new XmlQualifiedName(e.LocalName, e.NamespaceURI));
+            var elements = declared(doc.DocumentElement)
+                ? new[] { doc.DocumentElement }
+                : doc.DocumentElement.ChildNodes.OfType<XmlElement>().Where(declared).ToArray();
+            foreach (var element in elements)
+                using (var reader = XmlReader.Create(new XmlNodeReader(element), settings))
+                    while (reader.Read()) { }
             return _errors.Count == 0;
         }
     }
