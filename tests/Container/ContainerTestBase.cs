@@ -32,6 +32,8 @@ namespace Tests.Container
         protected ContainerTestBase()
         {
             Environment.SetEnvironmentVariable("EOSPKI_STORES", Stores);
+            // every store of the folder (an earlier test may have chosen one)
+            new EOSPKILib.PKIClass().SetCurrentStore(Briraria.Delo.Medo2.Common.SignHelper.GetStoreConfig(new Briraria.Delo.Medo2.Common.CertificateStoreAddress()));
         }
 
         private static string MakeStores()
