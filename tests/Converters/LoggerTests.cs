@@ -10,15 +10,17 @@ namespace Tests.Converters
         public void TheLogParameterTurnsFileLoggingOn()
         {
             string log = Path.Combine(Root, "conv.log");
-            var tools = new Tools();
-            tools.Logger.WriteLine("before");
+            var msg = new Message();
+            msg.AddAttachment(WriteFile(Dir("src"), "passport.xml", Passport("2.7")), "passport.xml");
+            var reader = Setup(new MedoReader(), Dir("temp"));
 
-            tools.SetParm("log", "FilePath=" + log);
-            tools.Logger.WriteLine("Convert:{0}", new[] { "BEGIN" });
+            reader.SetParm("log", "FilePath=" + log);
+            Assert.Equal("iedms 2.7", reader.Convert(msg).GetParm("format"));
 
             string text = File.ReadAllText(log);
-            Assert.Contains("\tConvert:BEGIN", text);
-            Assert.DoesNotContain("before", text);
+            Assert.Contains("\tMedoReader.Convert:BEGIN", text);
+            Assert.Contains("converter.GetType().FullName=Briraria.Delo.Medo2.Converters.Medo22ToGuild", text);
+            Assert.Contains("\tMedoReader.Convert:END", text);
         }
     }
 }
