@@ -144,7 +144,7 @@ namespace Tests.Container
         [InlineData("no signature of Org A", "Файл документа не подписан ЭП представителя организации, в которой зарегистрирован документ.")]
         [InlineData("stamp without signature", "Нет данных об элементе(ах) визуализации отметки ЭП.")]
         [InlineData("other owner", "Не найден штамп о регистрации в организации \"Org Z\"")]
-        [InlineData("../x", "Недопустимое имя файла \"../x\".")]
+        [InlineData(@"..\x", @"Недопустимое имя файла ""..\x"".")]
         public void PbTechToMedo27RefusesEachMissingPrecondition(string fault, string message)
         {
             var msg = Records();
