@@ -87,6 +87,10 @@ namespace Tests.WinWizard
         }
     }
 
+    /// <summary> The wizard's tests share the static Session, and run alone: Program.Start loads every type of this assembly. </summary>
+    [CollectionDefinition("WinWizard", DisableParallelization = true)]
+    public class WinWizardCollection { }
+
     /// <summary> Add-in of the tests: one page with a field; Install fails when the field says "fail". </summary>
     [SetupAddin]
     public class TestAddin : ISetupAddin
