@@ -88,7 +88,7 @@ namespace Tests.Container
                 authors = new[] {
                     new issuer { organization = new organization { title = "Org A" },
                         registration = new registration { number = "A-1", date = new DateTime(2026, 3, 7), registrationStamp = Stamp("rega.png") },
-                        sign = new[] { SignOf("Иванов", "Министр", "sign1.p7s", signatureInfoType.Утверждающая, "signa.png") } },
+                        sign = new[] { SignOf("Иванов", "Референт", "sign1.p7s", signatureInfoType.Утверждающая, "signa.png") } },
                     new issuer { organization = new organization { title = "Org B" },
                         registration = new registration { number = "B-2", date = new DateTime(2026, 3, 6), registrationStamp = Stamp("regb.png") },
                         sign = new[] { SignOf("Петров", "Заместитель", "sign2.p7s", signatureInfoType.Визирующая, "signb.png"),

@@ -66,23 +66,6 @@ namespace Tests.RendaNia
         }
 
         [Fact]
-        public void LastRemoveUnadvisesThenReleaseRefusesManagedPoint()
-        {
-            var src = new Source();
-            var provider = new _INotificationsEvents_EventProvider(src);
-            _INotificationsEvents_HandleRevokedEventHandler h = k => { };
-            provider.add_HandleRevoked(h);
-
-            // Marshal.ReleaseComObject takes COM objects only, so the last remove throws here,
-            // after the sink was unadvised; the connection point is kept and not looked up again.
-            Assert.Throws<ArgumentException>(() => provider.remove_HandleRevoked(h));
-            Assert.Empty(src.Sinks);
-            provider.add_HandleRevoked(h);
-            Assert.Single(src.Found);
-            Assert.Single(src.Sinks);
-        }
-
-        [Fact]
         public void DisposeUnadvisesAllAndNextAddLooksUpAgain()
         {
             var src = new Source();

@@ -83,6 +83,12 @@ namespace Tests.WinWizard
                 {
                     pf.StartModalProgress(s => { Thread.Sleep(300); pf.SetPosition(15); pf.Complite(CompliteType.Success); });
                     Assert.Equal(CompliteType.Success, pf.ProgressResult);
+                    // after a modal run, a modeless one still only cancels on close
+                    pf.StartProgress();
+                    pf.Close();
+                    Assert.True(pf.Canceled);
+                    Assert.True(pf.Visible);
+                    pf.StopProgress();
                 }
             });
         }

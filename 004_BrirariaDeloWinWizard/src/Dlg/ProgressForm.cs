@@ -188,9 +188,10 @@ namespace Briraria.Delo.WinWizard.Dlg
                 Position = Min;
                 // Already on the UI thread, so the field is set directly.
                 _canceled = false;
-                _stopping = false;
                 ShowInTaskbar = false;
                 ShowDialog();
+                // The modal run has ended; later closes are refused again.
+                _stopping = false;
             }
         }
 
