@@ -63,7 +63,12 @@ namespace Briraria.Delo.Medo2.Converters
         /// </summary>
         public void GetSignDataForDelom(string docPath, string sigPath, ref string certAuthData, ref DateTime signDate)
         {
-            var info = GetSignInfo(docPath, sigPath);
+            GetSignDataForDelom(GetSignInfo(docPath, sigPath), docPath, sigPath, ref certAuthData, ref signDate);
+        }
+
+        /// <summary>То же по уже полученным сведениям о подписи (GetSignInfo).</summary>
+        public void GetSignDataForDelom(Scripting.Dictionary info, string docPath, string sigPath, ref string certAuthData, ref DateTime signDate)
+        {
             var verifyResult = System.Convert.ToString(FromDictionary(info, "VerifyResult"));
             if (!(verifyResult.Contains("DONE Valid") || verifyResult.Contains("DONE VALID")))
                 throw new Exception(string.Format("Подпись \"{0}\" не соответствует документу \"{1}\": {2}", Path.GetFileName(sigPath), Path.GetFileName(docPath), verifyResult));

@@ -158,8 +158,9 @@ namespace Briraria.Delo.Medo2.Converters
                 tools.CryHelper.SaveEdsBody(eds.eds_data, sigPath);
                 try
                 {
-                    tools.CryHelper.GetSignDataForDelom(docFile.Path, sigPath, ref sign.CertAuthData, ref sign.SignDate);
-                    sign.Info = tools.CryHelper.GetSignInfo(docFile.Path, sigPath);
+                    var info = tools.CryHelper.GetSignInfo(docFile.Path, sigPath);
+                    tools.CryHelper.GetSignDataForDelom(info, docFile.Path, sigPath, ref sign.CertAuthData, ref sign.SignDate);
+                    sign.Info = info;
                 }
                 catch (Exception)
                 {
