@@ -502,7 +502,7 @@ namespace RendaNia
     [global::System.Runtime.InteropServices.ComSourceInterfaces("RendaNia._INotificationsEvents\0\0")]
     [global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
     [global::System.Runtime.InteropServices.ComImport]
-    public class NotificationsClass : RendaNia.Notifications, RendaNia.INotifications, RendaNia._INotificationsEvents_Event, global::System.Collections.IEnumerable
+    public partial class NotificationsClass : RendaNia.Notifications, RendaNia.INotifications, RendaNia._INotificationsEvents_Event, global::System.Collections.IEnumerable
     {
         [global::System.Runtime.InteropServices.DispId(-4)]
         [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]

@@ -12,7 +12,7 @@ namespace Tests.Common
     /// </summary>
     public class StoresFixture : IDisposable
     {
-        public readonly string Root = Path.Combine(Path.GetTempPath(), "w002-stores-" + Guid.NewGuid().ToString("N"));
+        public readonly string Root = Path.Combine(Path.GetTempPath(), "stores-" + Guid.NewGuid().ToString("N"));
         public readonly X509Certificate2 Good, Expired;
 
         public StoresFixture()

@@ -32,9 +32,9 @@ namespace Tests.RendaNia
         public void AddedHandlerGetsItsEventOnly()
         {
             var src = new Source();
-            var provider = new _INotificationsEvents_EventProvider(src);
+            _INotificationsEvents_Event events = new _INotificationsEvents_EventProvider(src);
             var got = new List<string>();
-            provider.add_HandleAdded((k, v) => got.Add(k + "=" + v));
+            events.HandleAdded += (k, v) => got.Add(k + "=" + v);
 
             src.Added("doc", 7);
             src.Revoked("doc");
@@ -47,16 +47,16 @@ namespace Tests.RendaNia
         public void RemoveUnadvisesOnlyThatHandler()
         {
             var src = new Source();
-            var provider = new _INotificationsEvents_EventProvider(src);
+            _INotificationsEvents_Event events = new _INotificationsEvents_EventProvider(src);
             var added = new List<string>();
             var revoked = new List<string>();
             _INotificationsEvents_HandleAddedEventHandler onAdded = (k, v) => added.Add(k);
-            provider.add_HandleAdded(onAdded);
-            provider.add_HandleRevoked(k => revoked.Add(k));
+            events.HandleAdded += onAdded;
+            events.HandleRevoked += k => revoked.Add(k);
 
-            provider.remove_HandleAdded((k, v) => { }); // never added: no change
+            events.HandleAdded -= (k, v) => { }; // never added: no change
             Assert.Equal(2, src.Sinks.Count);
-            provider.remove_HandleAdded(onAdded);
+            events.HandleAdded -= onAdded;
 
             src.Added("a", 1);
             src.Revoked("b");
@@ -70,17 +70,18 @@ namespace Tests.RendaNia
         {
             var src = new Source();
             var provider = new _INotificationsEvents_EventProvider(src);
+            _INotificationsEvents_Event events = provider;
             var got = 0;
-            provider.add_HandleAdded((k, v) => got++);
-            provider.add_HandleRevoked(k => got++);
-            provider.add_HandleListDestroyed(() => got++);
+            events.HandleAdded += (k, v) => got++;
+            events.HandleRevoked += k => got++;
+            events.HandleListDestroyed += () => got++;
 
             provider.Dispose();
             src.Added("a", 1);
             Assert.Empty(src.Sinks);
             Assert.Equal(0, got);
 
-            provider.add_HandleAdded((k, v) => got++);
+            events.HandleAdded += (k, v) => got++;
             Assert.Equal(2, src.Found.Count);
         }
     }

@@ -112,7 +112,7 @@ namespace Tests.WinWizard
         [Fact]
         public void ConfigOnly_SavesSessionInsteadOfInstall_FileGivenBackRestoresValues()
         {
-            string file = Path.Combine(Path.GetTempPath(), "w004_session_" + Guid.NewGuid() + ".xml");
+            string file = Path.Combine(Path.GetTempPath(), "session_" + Guid.NewGuid() + ".xml");
             int installed = TestAddin.Installed;
             ToAddinPage("saved");
             Ui.Run(() => Session.SetValue(SystemParams.CONFIGONLYFILE.ToString(), file));
@@ -130,7 +130,7 @@ namespace Tests.WinWizard
         public void ConfigOnly_UnwritablePath_ShowsDetailsThenFatal()
         {
             ToAddinPage("x");
-            Ui.Run(() => Session.SetValue("CONFIGONLYFILE", "/nonexistent-dir/w004/session.xml"));
+            Ui.Run(() => Session.SetValue("CONFIGONLYFILE", "/nonexistent-dir/session.xml"));
             RunFromVerify();
             Assert.IsType<FatalPage>(Ui.Page);
             Assert.Contains(Ui.TakeBoxes(), b => b.StartsWith("Мастер|") && b.Contains("nonexistent-dir"));
