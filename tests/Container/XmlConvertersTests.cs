@@ -71,6 +71,22 @@ namespace Tests.Container
         }
 
         [Fact]
+        public void DelomToContainerKeepsAHiddenStampWhenTheRegistrationOrganizationHasNone()
+        {
+            var delom = DelomXml().DeserializeFromXml<Delom.document>();
+            delom.registrationStamps[0].visible = false;
+            var con = new DelomToContainer { OrgRegClassifName = "Org C" }.Convert(delom.SerializeToXml()).DeserializeFromXml<container>();
+            Assert.Equal("B-2", con.authors.Single(a => a.organization.title == "Org B").registration.number);
+            Assert.Equal("r.png", con.authors.Single(a => a.organization.title == "Org B").registration.registrationStamp.localName);
+        }
+
+        [Fact]
+        public void SerializeToXmlReadsBackInTheChosenEncoding()
+        {
+            Assert.Contains("Письмо.pdf", XmlSerializationHelper.SerializeToXml(new Delom.document { filename = "Письмо.pdf" }, System.Text.Encoding.GetEncoding(1251)));
+        }
+
+        [Fact]
         public void DelomToContainerLeavesOutTheCommonLevelAndRefusesAUidThatIsNoGuid()
         {
             var converter = new DelomToContainer { OrgRegClassifName = "Org A", DocumentUid = "66666666-2222-3333-4444-555555555555" };

@@ -57,6 +57,13 @@ namespace Tests.Converters
         }
 
         [Fact]
+        public void WithoutAFormatPassesThePassportAsItIs()
+        {
+            foreach (string format in new[] { null, "" })
+                Assert.Equal("2.7", XmlSerializationHelper.DeserializeFromFile<communication>(Convert(format, Passport("2.7")).Files.Find(f => f.Name == "document.xml").Path).version);
+        }
+
+        [Fact]
         public void RefusesAnUnknownFormat()
         {
             var ex = Assert.Throws<Exception>(() => Convert("medo 2.7", Passport("2.7")));

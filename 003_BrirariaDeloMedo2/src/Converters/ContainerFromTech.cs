@@ -194,7 +194,7 @@ namespace Briraria.Delo.Medo2.Converters
     {
         public bool Equals(rootObjectSnd x, rootObjectSnd y)
         {
-            return GetHashCode(x) == GetHashCode(y);
+            return x.isn_organiz == y.isn_organiz && x.isn_contact == y.isn_contact;
         }
 
         public int GetHashCode(rootObjectSnd obj)

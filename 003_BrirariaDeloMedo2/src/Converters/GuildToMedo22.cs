@@ -56,7 +56,7 @@ namespace Briraria.Delo.Medo2.Converters
             sourceMessage.SetParm("format", format);
 
             //формируем конверт, т.к. его нет в пакете полученном от Guild
-            if (format.ToLower() == "iedms 0.0")
+            if (format?.ToLower() == "iedms 0.0")
             {
                 MedoEnvelopeMaker.CreateEnvelopeFile((Message)sourceMessage, Path.Combine(messageDir, "envelope.ini"));
             }
@@ -94,7 +94,8 @@ namespace Briraria.Delo.Medo2.Converters
         private void Validate(ref Message msg, string iedmsVersion)
         {
             var mainFile = msg.Files.Find(f => f.Name == "document.xml");            
-            
+            if (mainFile == null)
+                throw new Exception("В сообщении нет паспорта document.xml");
             //проверяем формат        
             var xmlh = new XmlValidateHelper();
             var shema = iedmsVersion == "2.7" ? XmlValidateHelper.Shema.IEDMS_2_7 : XmlValidateHelper.Shema.IEDMS_2_2;
@@ -114,6 +115,7 @@ namespace Briraria.Delo.Medo2.Converters
         /// <returns></returns>
         private string DecodeFormatName(string format)
         {
+            if (String.IsNullOrEmpty(format)) return format; //формат не указан - декодировать нечего
             string iedmsCode = format.Split(' ')[0]; //iedms или легаси
             string iedmsVersion = format.Split(' ')[1]; //версия формата iedms
             bool isRefuse = Regex.IsMatch(format, @"refuse$");

@@ -308,7 +308,7 @@ namespace Briraria.Delo.Medo2.Converters
 
             foreach (var techFile in mainRcObject.file)
             {
-                if (Path.GetExtension(techFile.name)==".delom")
+                if (Path.GetExtension(techFile.name).ToLower()==".delom")
                     continue;
 
                 if (container.document.localName.ToLower()==techFile.name.ToLower())

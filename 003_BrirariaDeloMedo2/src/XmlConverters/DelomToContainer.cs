@@ -188,8 +188,8 @@ namespace Briraria.Delo.Medo2.XmlConverters
                 }
 
                 // A hidden stamp still supplies the number and date, but its image is replaced by
-                // the first registration organization's stamp.
-                if (regStamp != null && !regStamp.visible)
+                // the first registration organization's stamp, when that organization has one.
+                if (regStamp != null && !regStamp.visible && firstRegStamp != null)
                 {
                     issuer.registration.registrationStamp = ConvertStamp(firstRegStamp);
                 }

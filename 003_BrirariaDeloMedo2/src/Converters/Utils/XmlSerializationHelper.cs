@@ -46,9 +46,8 @@ namespace Briraria.Delo.Medo2.Converters.Utils
                 // Rewinds to the start, because reading from the write position would return an
                 // empty string.
                 ms.Seek(0, SeekOrigin.Begin);
-                // Decodes the bytes as UTF-8 unless they begin with a byte order mark. The default
-                // new UTF8Encoding() writes no mark.
-                StreamReader streamReader = new StreamReader(ms);
+                // Decodes the bytes in the encoding they were written in, UTF-8 when none was chosen.
+                StreamReader streamReader = new StreamReader(ms, encoding ?? new UTF8Encoding());
                 return streamReader.ReadToEnd();
             }
         }
