@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Reflection;
 using Briraria.Delo.Medo2.Common.Resources;
 using Briraria.Delo.Medo2.Common.Settings;
 using Xunit;
@@ -74,8 +73,10 @@ namespace Tests.Common
         public void ValidateRequiresDataDirWhenLogging()
         {
             var xml = Sink.Replace("<DataDir>/data</DataDir>", "");
-            var ex = Assert.Throws<TargetInvocationException>(() => SettingsHelper.ValidateSettings<MessageSinkSettings>(xml, Schema(Resource.MessageSinkConfigSchema)));
-            Assert.Equal("Не задана директория хранилища", ex.InnerException.Message);
+            var ex = Assert.Throws<Exception>(() => SettingsHelper.ValidateSettings<MessageSinkSettings>(xml, Schema(Resource.MessageSinkConfigSchema)));
+            Assert.Equal("Не задана директория хранилища", ex.Message);
+            ex = Assert.Throws<Exception>(() => SettingsHelper.LoadSettings<MessageSinkSettings>(xml, Schema(Resource.MessageSinkConfigSchema)));
+            Assert.Equal("Ошибка при загрузке конфигурации: Не задана директория хранилища", ex.Message);
             SettingsHelper.ValidateSettings<MessageSinkSettings>(xml.Replace("<LogEnabled>true", "<LogEnabled>false"), Schema(Resource.MessageSinkConfigSchema));
         }
 

@@ -408,13 +408,20 @@ namespace Briraria.Delo.Medo2.Common.Settings
             if (!validationResult) throw new Exception(xmlValidator.ErrorsText);
             // десериализация
             T settings = DeserializeFromXmlNode<T>(config);
-            // Validate is found by name, so an override in T runs. Exceptions thrown inside it
-            // arrive wrapped in TargetInvocationException.
-            typeof(T).InvokeMember("Validate",
+            // Validate is found by name, so an override in T runs. An exception thrown inside it
+            // is rethrown as it is, without the reflection wrapper, so its text reaches the caller.
+            try
+            {
+                typeof(T).InvokeMember("Validate",
                                        System.Reflection.BindingFlags.InvokeMethod,
                                        null,
                                        settings,
                                        null);
+            }
+            catch (System.Reflection.TargetInvocationException ex)
+            {
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex.InnerException).Throw();
+            }
             return settings;
         }
         /// <summary>
