@@ -65,7 +65,7 @@ namespace MappingFile.VBData
             // ErrCode, so it must be checked here.
             if (Operators.ConditionalCompareObjectNotEqual(NewLateBinding.LateGet(_Head, null, "ErrCode", new object[0], null, null, null), 0, false))
             {
-                throw new Exception(string.Format("Не удалось присоединиться к базе данных.\\n{0}: {1}", NewLateBinding.LateGet(_Head, null, "ErrCode", new object[0], null, null, null), NewLateBinding.LateGet(_Head, null, "ErrText", new object[0], null, null, null)));
+                throw new Exception(string.Format("Не удалось присоединиться к базе данных.\n{0}: {1}", NewLateBinding.LateGet(_Head, null, "ErrCode", new object[0], null, null, null), NewLateBinding.LateGet(_Head, null, "ErrText", new object[0], null, null, null)));
             }
         }
 
@@ -228,8 +228,10 @@ namespace MappingFile.VBData
             // call.
             string rez = sig.GetSignInfo("", SigBufferFile, ref dictRef);
             dict = (Dictionary)dictRef;
-            // Any result other than "DONE" leaves every Sing_ field unchanged from before, with no
-            // error raised.
+            // The signature buffer is read; it is not left in the temp folder.
+            System.IO.File.Delete(SigBufferFile);
+            // Any result other than "DONE" clears every Sing_ field, with no error raised, so no
+            // values of an earlier card remain.
             if (Operators.CompareString(rez, "DONE", false) == 0)
             {
                 // The signature details are taken from the item at position 2 of the returned
@@ -247,6 +249,10 @@ namespace MappingFile.VBData
                 // CN the result is an empty string.
                 Sing_Subject = GetPartX500(Conversions.ToString(doc["X500NameDescription"]), "CN");
                 Sing_Issuer = GetPartX500(Conversions.ToString(doc["X500NameIssuer"]), "CN");
+            }
+            else
+            {
+                Sing_SubjectFull = Sing_IssuerFull = Sing_Subject = Sing_Issuer = Sing_ValidFrom = Sing_ValidTo = null;
             }
 
         }
