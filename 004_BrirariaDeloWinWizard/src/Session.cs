@@ -144,12 +144,13 @@ namespace Briraria.Delo.WinWizard
         /// <param name="t"> Класс создаваемой страницы </param>
         public static void CreatePage(Type t)
         {
-            // The old page is hidden and taken off the form, so only one page is ever parented to
-            // WizardParent.
+            // The old page is hidden, taken off the form and disposed, so only one page is ever
+            // parented to WizardParent and no old page keeps its window handles.
             if (ActivePage != null)
             {
                 ActivePage.Visible = false;
                 ActivePage.Parent = null;
+                ActivePage.Dispose();
             }
             // A type that is not a WizardPage gives null, and the method returns with no page
             // shown. ActivePageChanged still fires, with a null sender.

@@ -35,6 +35,9 @@ namespace Tests.WinWizard
                     Assert.True(changed > 0);
                     typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(rows[2], new object[] { EventArgs.Empty });
                     Assert.Equal(1, doubled);
+                    Assert.Same(rows[2], dv.SelectedRow);
+                    typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(rows[1], new object[] { EventArgs.Empty });
+                    Assert.Same(rows[1], dv.SelectedRow);
 
                     dv.Remove(rows[0]);
                     Assert.Equal(new[] { 2, 1 }, dv.Rows.Select(r => (int)r.DefaultColor));
@@ -89,6 +92,12 @@ namespace Tests.WinWizard
                     Assert.True(pf.Canceled);
                     Assert.True(pf.Visible);
                     pf.StopProgress();
+                }
+                // A first modal run whose callback ends at once ends too.
+                using (var pf = new ProgressForm())
+                {
+                    pf.StartModalProgress(s => pf.Complite(CompliteType.Canceled));
+                    Assert.Equal(CompliteType.Canceled, pf.ProgressResult);
                 }
             });
         }

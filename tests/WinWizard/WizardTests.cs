@@ -127,13 +127,18 @@ namespace Tests.WinWizard
         }
 
         [Fact]
-        public void ConfigOnly_UnwritablePath_ShowsDetailsThenFatal()
+        public void ConfigOnlyUnwritablePathOrInstallError_ShowsDetailsThenFatal()
         {
             ToAddinPage("x");
             Ui.Run(() => Session.SetValue("CONFIGONLYFILE", "/nonexistent-dir/session.xml"));
             RunFromVerify();
             Assert.IsType<FatalPage>(Ui.Page);
             Assert.Contains(Ui.TakeBoxes(), b => b.StartsWith("Мастер|") && b.Contains("nonexistent-dir"));
+
+            ToAddinPage("throw");
+            RunFromVerify();
+            Assert.IsType<FatalPage>(Ui.Page);
+            Assert.Contains(Ui.TakeBoxes(), b => b.StartsWith("Мастер|") && b.Contains("Сбой установки"));
         }
 
         [Fact]
@@ -146,6 +151,7 @@ namespace Tests.WinWizard
             Ui.Click("btnNext");
             Ui.WaitFor(() => Ui.Closes == closes + 1);
             Assert.IsType<ProgressPage>(Ui.Page);
+            Assert.False(Ui.Run(() => Ui.Find<Button>("btnCancel").Enabled));
         }
     }
 }

@@ -91,7 +91,7 @@ namespace Tests.WinWizard
     [CollectionDefinition("WinWizard", DisableParallelization = true)]
     public class WinWizardCollection { }
 
-    /// <summary> Add-in of the tests: one page with a field; Install fails when the field says "fail". </summary>
+    /// <summary> Add-in of the tests: one page with a field; Install fails when the field says "fail", throws when it says "throw". </summary>
     [SetupAddin]
     public class TestAddin : ISetupAddin
     {
@@ -105,6 +105,7 @@ namespace Tests.WinWizard
         public void Install(IProgress pr)
         {
             Installed++;
+            if (Session.GetValue("TestField") == "throw") throw new InvalidOperationException("Сбой установки");
             pr.SetProgressDescription("Шаг");
             pr.SetPosition(150);
             pr.Complite(Session.GetValue("TestField") == "fail" ? CompliteType.Failed : CompliteType.Success);

@@ -13,6 +13,8 @@ namespace Briraria.Delo.WinWizard.Controls
         internal ValuePosition ValuePosition;
         private DictionaryViewRow _prevRow;
         private DictionaryViewRow _nextRow;
+        // One bold font for every key label of every row, so Update creates no font to leak.
+        private static readonly Font KeyFont = new Font(DefaultFont.FontFamily, DefaultFont.Size, FontStyle.Bold);
 
         public DictionaryViewRow(string text, Dictionary<string, string> dic)
         {
@@ -55,15 +57,13 @@ namespace Briraria.Delo.WinWizard.Controls
 
             foreach (var item in dic)
             {
-                var defaultFont = new System.Windows.Forms.TextBox().Font;
-                var font = new Font(defaultFont.FontFamily, defaultFont.Size, FontStyle.Bold);
                 _labels[2*index+1] = new Label
                     {
                         Parent = this,
                         AutoSize = true,
                         Left = 15,
                         Anchor = AnchorStyles.Top | AnchorStyles.Left,
-                        Font = font,
+                        Font = KeyFont,
                         Text = item.Key + (string.IsNullOrEmpty(item.Value)?"":":"),
                         Visible = true
                     };
@@ -233,14 +233,14 @@ namespace Briraria.Delo.WinWizard.Controls
 
         void DictionaryViewRow_Click(object sender, EventArgs e)
         {
-            Focus();
+            Select();
         }
 
         void DictionaryViewRow_DoubleClick(object sender, EventArgs e)
         {
-            // Focus comes first so the row is selected before RowDoubleClick handlers run. The
+            // Selecting comes first so the row is selected before RowDoubleClick handlers run. The
             // sender is the row even when a label was clicked.
-            Focus();
+            Select();
             if (RowDoubleClickEvent != null)
                 RowDoubleClickEvent(this, e);
         }

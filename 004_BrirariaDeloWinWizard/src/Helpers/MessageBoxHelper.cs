@@ -179,7 +179,7 @@ namespace Briraria.Delo.WinWizard.Helpers
         {
             // Closing the box with the window's close button returns Cancel.
             return MessageBox.Show(string.Format(text, args), title,
-                MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.ServiceNotification);
+                MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
         }
 
         /// <summary> Показать вопрос с выбором "Да", "Нет" или "Отмена" </summary>
@@ -188,7 +188,7 @@ namespace Briraria.Delo.WinWizard.Helpers
         public static DialogResult ShowTopCancelQuestion(string title, string text, params object[] args)
         {
             return MessageBox.Show(string.Format(text, args), title,
-                MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+                MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.ServiceNotification);
         }
 
         /// <summary> Показать информационное окно с подробным текстом результатов проверки </summary>

@@ -100,8 +100,10 @@ namespace Briraria.Delo.WinWizard.Wizard
         {
             base.LoadSession();
             base.btnPrev.Enabled = false;
-            // Back and Next stay disabled while the work runs.
+            // Back, Next and Cancel stay disabled while the work runs: it can't be cancelled
+            // (Canceled is always false), and the page must outlive it.
             base.btnNext.Enabled = false;
+            base.btnCancel.Enabled = false;
             this.lblTopHeader.Text = "Выполнение операции";
             this.lblTopComment.Text = Session.CurrentAddin.GetOperName();
             // The work runs off the UI thread so the page keeps updating. This is why the
@@ -180,16 +182,16 @@ namespace Briraria.Delo.WinWizard.Wizard
             // add-in's installation.
             string path = Session.Get(SystemParams.CONFIGONLYFILE, "");
 
-            if (string.IsNullOrEmpty(path))
-            {
-                // This path never calls Complite itself. The page changes only if Complite is
-                // called through the IProgress passed to Install.
-                Session.CurrentAddin.Install(this);
-                return;
-            }
-
             try
             {
+                if (string.IsNullOrEmpty(path))
+                {
+                    // This path calls Complite itself only when Install throws. Otherwise the page
+                    // changes only if Complite is called through the IProgress passed to Install.
+                    Session.CurrentAddin.Install(this);
+                    return;
+                }
+
                 Session.SaveToFile(path);
                 this.Complite(Types.CompliteType.Success);
             }
