@@ -76,8 +76,9 @@ namespace Tests.Container
             var delom = DelomXml().DeserializeFromXml<Delom.document>();
             delom.registrationStamps[0].visible = false;
             var con = new DelomToContainer { OrgRegClassifName = "Org C" }.Convert(delom.SerializeToXml()).DeserializeFromXml<container>();
-            Assert.Equal("B-2", con.authors.Single(a => a.organization.title == "Org B").registration.number);
-            Assert.Equal("r.png", con.authors.Single(a => a.organization.title == "Org B").registration.registrationStamp.localName);
+            var orgB = con.authors.Single(a => a.organization.title == "Org B");
+            Assert.Equal("B-2", orgB.registration.number);
+            Assert.Equal("r.png", orgB.registration.registrationStamp.localName);
         }
 
         [Fact]

@@ -96,6 +96,7 @@ namespace Briraria.Delo.Medo2.Converters
             var mainFile = msg.Files.Find(f => f.Name == "document.xml");            
             if (mainFile == null)
                 throw new Exception("В сообщении нет паспорта document.xml");
+
             //проверяем формат        
             var xmlh = new XmlValidateHelper();
             var shema = iedmsVersion == "2.7" ? XmlValidateHelper.Shema.IEDMS_2_7 : XmlValidateHelper.Shema.IEDMS_2_2;
