@@ -53,7 +53,7 @@ namespace ClientNet.Utils
             }
         }
 
-        public XslCompiledTransform GeTransform(string filePath)
+        public XslCompiledTransform GetTransform(string filePath)
         {
             XslCompiledTransform trans;
             if (_xslt.TryGetValue(new FileInfo(filePath).Name, out trans))
