@@ -36,11 +36,11 @@ namespace ClientNet.Utils
                 foreach (KeyValuePair<string, string> transform in embedTransform)
                     PreLoadTransform(transform.Key, transform.Value);
 
-                string[] vtTransformPathArray;
+                string[] transformPaths;
                 if (Directory.Exists(MedoConfig.Inst.System))
                 {
-                    vtTransformPathArray = Directory.GetFiles(MedoConfig.Inst.System, "*.xslt");
-                    foreach (var path in vtTransformPathArray)
+                    transformPaths = Directory.GetFiles(MedoConfig.Inst.System, "*.xslt");
+                    foreach (var path in transformPaths)
                     {
                         if (!_xslt.ContainsKey(new FileInfo(path).Name))
                             LoadTransform(path);
@@ -60,10 +60,10 @@ namespace ClientNet.Utils
                 return trans;
 
             // такого в кеше не найдено, загружаем по указанному пути
-            return trans = LoadTransform(filePath);
+            return LoadTransform(filePath);
         }
 
-        private XslCompiledTransform PreLoadTransform(string filePath, string transform)
+        private XslCompiledTransform PreLoadTransform(string fileName, string transform)
         {
             using (XmlReader reader = XmlReader.Create(new StringReader(System.Text.Encoding.UTF8.GetString(System.Text.Encoding.UTF8.GetBytes(transform)))))
             {
@@ -71,7 +71,7 @@ namespace ClientNet.Utils
 
                 var trans = new XslCompiledTransform();
                 trans.Load(reader, settings, new XmlUrlResolver());
-                _xslt.Add(filePath, trans);
+                _xslt.Add(fileName, trans);
                 return trans;
             }
         }
