@@ -22,20 +22,20 @@ namespace RendaNia
         /// The source calls this through the event interface. When no handler is set, the event is
         /// ignored without error.
         /// </summary>
-        public void HandleAdded(string a, int b)
+        public void HandleAdded(string strKey, int vtValue)
         {
             if (m_HandleAddedDelegate != null)
             {
-                m_HandleAddedDelegate(a, b);
+                m_HandleAddedDelegate(strKey, vtValue);
                 return;
             }
         }
 
-        public void HandleRevoked(string a)
+        public void HandleRevoked(string strKey)
         {
             if (m_HandleRevokedDelegate != null)
             {
-                m_HandleRevokedDelegate(a);
+                m_HandleRevokedDelegate(strKey);
                 return;
             }
         }
