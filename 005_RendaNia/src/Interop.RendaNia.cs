@@ -105,7 +105,7 @@ namespace RendaNia
             // If the container has no connection point for this IID, the call fails and interop
             // raises it as an exception before any field is set.
             m_ConnectionPointContainer.FindConnectionPoint(ref tmp_guid, out tmp_point);
-            m_ConnectionPoint = (global::System.Runtime.InteropServices.ComTypes.IConnectionPoint)tmp_point;
+            m_ConnectionPoint = tmp_point;
             // A fresh, empty list is made each time Init runs, paired with the connection point
             // found just above.
             m_aEventSinkHelpers = new global::System.Collections.ArrayList();
@@ -129,7 +129,7 @@ namespace RendaNia
                 // Every subscription gets its own sink helper and its own Advise call. The source
                 // therefore holds one connection per handler rather than a single shared delegate.
                 m_ConnectionPoint.Advise(tmp_sinkHelper, out tmp_Cookie);
-                tmp_sinkHelper.m_dwCookie = (int)tmp_Cookie;
+                tmp_sinkHelper.m_dwCookie = tmp_Cookie;
                 // The delegate is set only after Advise returns, so an event raised in between
                 // reaches a helper whose delegate is still null and is dropped. The helper carries
                 // only this delegate; the other two stay null, so it ignores the other two events.
@@ -198,7 +198,7 @@ namespace RendaNia
                 RendaNia._INotificationsEvents_SinkHelper tmp_sinkHelper = new RendaNia._INotificationsEvents_SinkHelper();
                 int tmp_Cookie = 0;
                 m_ConnectionPoint.Advise(tmp_sinkHelper, out tmp_Cookie);
-                tmp_sinkHelper.m_dwCookie = (int)tmp_Cookie;
+                tmp_sinkHelper.m_dwCookie = tmp_Cookie;
                 // As in add_HandleAdded, only the revoke delegate is set, so this helper answers
                 // that event alone.
                 tmp_sinkHelper.m_HandleRevokedDelegate = handler;
@@ -256,7 +256,7 @@ namespace RendaNia
                 RendaNia._INotificationsEvents_SinkHelper tmp_sinkHelper = new RendaNia._INotificationsEvents_SinkHelper();
                 int tmp_Cookie = 0;
                 m_ConnectionPoint.Advise(tmp_sinkHelper, out tmp_Cookie);
-                tmp_sinkHelper.m_dwCookie = (int)tmp_Cookie;
+                tmp_sinkHelper.m_dwCookie = tmp_Cookie;
                 // As in add_HandleAdded, only the list-destroyed delegate is set, so this helper
                 // answers that event alone.
                 tmp_sinkHelper.m_HandleListDestroyedDelegate = handler;
