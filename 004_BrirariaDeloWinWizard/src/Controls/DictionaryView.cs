@@ -88,8 +88,7 @@ namespace Briraria.Delo.WinWizard.Controls
 
         private void DictionaryViewRow_Enter(object sender, EventArgs e)
         {
-            var row = sender as DictionaryViewRow;
-            SelectedRow = row;
+            SelectedRow = sender as DictionaryViewRow;
         }
     
         public void Clear()

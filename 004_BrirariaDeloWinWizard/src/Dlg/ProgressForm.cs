@@ -275,8 +275,7 @@ namespace Briraria.Delo.WinWizard.Dlg
                 return (DialogResult) Invoke(proc, new object[] {text, caption, buttons, icon});
             }
             Utils.ErrorIf(InvokeRequired, "InvokeRequired incorrect state");
-            var result = System.Windows.Forms.MessageBox.Show(text, caption, buttons, icon);
-            return result;
+            return System.Windows.Forms.MessageBox.Show(text, caption, buttons, icon);
         }
 
         public void ShowAdditionalMessage(string title, string text, string additionalText)

@@ -55,7 +55,7 @@ namespace Briraria.Delo.WinWizard.Wizard
             ((ISupportInitialize) this.SplashPicture).BeginInit();
             base.SuspendLayout();
             this.SplashPicture.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-            this.SplashPicture.Image = (Image) Briraria.Delo.WinWizard.Properties.Resources.SideBanner;
+            this.SplashPicture.Image = Briraria.Delo.WinWizard.Properties.Resources.SideBanner;
             this.SplashPicture.Location = new Point(0, 0);
             this.SplashPicture.Name = "SplashPicture";
             this.SplashPicture.Size = new Size(0x1ed, 0x138);

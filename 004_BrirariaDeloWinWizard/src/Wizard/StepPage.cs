@@ -40,7 +40,7 @@ namespace Briraria.Delo.WinWizard.Wizard
             ((ISupportInitialize) this.pbTopBanner).BeginInit();
             base.SuspendLayout();
             this.pbTopBanner.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-            this.pbTopBanner.Image = (Image) Briraria.Delo.WinWizard.Properties.Resources.TopBanner;
+            this.pbTopBanner.Image = Briraria.Delo.WinWizard.Properties.Resources.TopBanner;
             this.pbTopBanner.Location = new Point(0, 0);
             this.pbTopBanner.Name = "pbTopBanner";
             this.pbTopBanner.Size = new Size(0x1ed, 0x3a);
