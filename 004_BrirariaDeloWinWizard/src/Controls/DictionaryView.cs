@@ -129,7 +129,7 @@ namespace Briraria.Delo.WinWizard.Controls
             _rows.Add(row);
 
             // Colours alternate by position: indexes 0, 1, 2 get scheme values 2, 1, 2.
-            row.DefaultColor = (ColorScheme)(index%2 == 0 ? 2 : 1);
+            row.DefaultColor = index%2 == 0 ? ColorScheme.Color2 : ColorScheme.Color1;
             row.RefreshView();
             row.Visible = true;
             return row;
@@ -169,7 +169,7 @@ namespace Briraria.Delo.WinWizard.Controls
             for (var i = startIndex; i < _rows.Count; i++)
             {
                 var row = _rows[i];
-                row.DefaultColor = (ColorScheme)(i%2 == 0 ? 2 : 1);
+                row.DefaultColor = i%2 == 0 ? ColorScheme.Color2 : ColorScheme.Color1;
                 // The selected row keeps its highlight. Its DefaultColor is still updated so that
                 // Leave restores the new parity colour.
                 if (SelectedRow != row)
