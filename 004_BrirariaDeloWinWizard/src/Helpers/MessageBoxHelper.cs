@@ -54,13 +54,13 @@ namespace Briraria.Delo.WinWizard.Helpers
         /// return value is the id of the thread that owns the window.
         /// </summary>
         [DllImport(_user32Name)]
-        public static extern int GetWindowThreadProcessId(IntPtr wnd, int val);
+        public static extern int GetWindowThreadProcessId(IntPtr wnd, int processId);
 
         /// <summary>
         /// The last argument is 1 to attach input processing and 0 to detach it.
         /// </summary>
         [DllImport(_user32Name)]
-        public static extern int AttachThreadInput(int threadId1, int threadId2, int val);
+        public static extern int AttachThreadInput(int threadId1, int threadId2, int attach);
 
         [DllImport(_user32Name)]
         public static extern IntPtr GetForegroundWindow();
@@ -83,18 +83,18 @@ namespace Briraria.Delo.WinWizard.Helpers
         /// <summary>
         /// Windows may refuse SetForegroundWindow to a thread that does not own the foreground
         /// window. Attaching the foreground thread's input to the target window's thread lets the
-        /// call succeed. Both locals hold thread ids despite their names. The attach is skipped
-        /// when both are the same thread, and a detach follows only an attach.
+        /// call succeed. The attach is skipped when both are the same thread, and a detach follows
+        /// only an attach.
         /// </summary>
         public static void TrueSetForegroundWindow(IntPtr wnd)
         {
-            int wndProcess = GetWindowThreadProcessId(wnd, 0);
-            int currentProcess = GetWindowThreadProcessId(GetForegroundWindow(), 0);
-            if (currentProcess != wndProcess)
-                AttachThreadInput(currentProcess, wndProcess, 1);
+            int wndThread = GetWindowThreadProcessId(wnd, 0);
+            int foregroundThread = GetWindowThreadProcessId(GetForegroundWindow(), 0);
+            if (foregroundThread != wndThread)
+                AttachThreadInput(foregroundThread, wndThread, 1);
             SetForegroundWindow(wnd);
-            if (currentProcess != wndProcess)
-                AttachThreadInput(currentProcess, wndProcess, 0);
+            if (foregroundThread != wndThread)
+                AttachThreadInput(foregroundThread, wndThread, 0);
         }
 
         /// <summary> Показать сообщение об ошибке </summary>
