@@ -161,10 +161,10 @@ namespace Briraria.Delo.WinWizard.Controls
             private set => _dic = value;
         }
 
-        public void SetColor(ColorScheme colorType)
+        public void SetColor(ColorScheme colorScheme)
         {
-            Utils.SetControlView(colorType, _labels);
-            Utils.SetControlView(colorType, this);
+            Utils.SetControlView(colorScheme, _labels);
+            Utils.SetControlView(colorScheme, this);
         }
 
         public void RefreshView()

@@ -74,8 +74,8 @@ namespace Briraria.Delo.WinWizard.Dlg
         {
             if (InvokeRequired)
             {
-                var prop = new BoolEventHandler(SetCanceled);
-                Invoke(prop, new[] {sender, e});
+                var proc = new BoolEventHandler(SetCanceled);
+                Invoke(proc, new[] {sender, e});
             }
             else
             {
@@ -94,8 +94,8 @@ namespace Briraria.Delo.WinWizard.Dlg
         {
             if (InvokeRequired)
             {
-                var prop = new IntEventHandler(SetPosition);
-                Invoke(prop, new[] {sender, e});
+                var proc = new IntEventHandler(SetPosition);
+                Invoke(proc, new[] {sender, e});
             }
             else
             {
@@ -118,8 +118,8 @@ namespace Briraria.Delo.WinWizard.Dlg
         {
             if (InvokeRequired)
             {
-                var prop = new IntEventHandler(SetMin);
-                Invoke(prop, new[] {sender, e});
+                var proc = new IntEventHandler(SetMin);
+                Invoke(proc, new[] {sender, e});
             }
             else
             {

@@ -181,14 +181,14 @@ namespace Briraria.Delo.WinWizard.Helpers
         /// <summary>
         /// Сериализовать объект в XmlElement
         /// </summary>
-        /// <param name="sender"> Объект для сериализации </param>
+        /// <param name="o"> Объект для сериализации </param>
         /// <returns> XmlElement-текст </returns>
-        public static XmlElement ToXmlElement(this object sender)
+        public static XmlElement ToXmlElement(this object o)
         {
             // The element belongs to a new XmlDocument, so it must be passed through ImportNode
             // before it can be added to another document.
             var doc = new XmlDocument();
-            doc.LoadXml(sender.SerializeToXml());
+            doc.LoadXml(o.SerializeToXml());
             return doc.DocumentElement;
         }
     }

@@ -130,12 +130,12 @@ namespace Briraria.Delo.WinWizard.Types
         }
 
         /// <summary> Установить вид контрола </summary>
-        /// <param name="colorType"> Схема цвета </param>
+        /// <param name="colorScheme"> Схема цвета </param>
         /// <param name="ctrls"> Массив контролов, для которых применяется передаваемая схема цвета </param>
-        public static void SetControlView(ColorScheme colorType, params Control[] ctrls)
+        public static void SetControlView(ColorScheme colorScheme, params Control[] ctrls)
         {
             // Same as SetControlColor with the current theme.
-            SetControlColor(colorType, ctrls);
+            SetControlColor(colorScheme, ctrls);
         }
 
         /// <summary> Выбросить исключение, если условие выполнено </summary>
