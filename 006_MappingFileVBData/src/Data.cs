@@ -57,8 +57,7 @@ namespace MappingFile.VBData
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception exception = ex;
-                throw new Exception("Нет связи с вызвавшим приложением.", exception);
+                throw new Exception("Нет связи с вызвавшим приложением.", ex);
             }
 
             // Creating the head does not raise on a failed connection; the error only shows up in
@@ -153,8 +152,7 @@ namespace MappingFile.VBData
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception exception = ex;
-                throw new Exception(string.Format("Ошибка подготовки файла '{0}' в каталог '{1}'.", RuntimeHelpers.GetObjectValue(NewLateBinding.LateGet(file, null, "Name", new object[0], null, null, null)), _AppTempFolder), exception);
+                throw new Exception(string.Format("Ошибка подготовки файла '{0}' в каталог '{1}'.", RuntimeHelpers.GetObjectValue(NewLateBinding.LateGet(file, null, "Name", new object[0], null, null, null)), _AppTempFolder), ex);
             }
 
             try
@@ -164,8 +162,7 @@ namespace MappingFile.VBData
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception exception2 = ex;
-                throw new Exception(string.Format("Ошибка проверки выгрузки.", new object[0]), exception2);
+                throw new Exception(string.Format("Ошибка проверки выгрузки.", new object[0]), ex);
             }
 
             try
@@ -182,8 +179,7 @@ namespace MappingFile.VBData
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception exception3 = ex;
-                throw new Exception(string.Format("Ошибка получения имени выгруженного файла.", new object[0]), exception3);
+                throw new Exception(string.Format("Ошибка получения имени выгруженного файла.", new object[0]), ex);
             }
 
             string _FileName = FileName;
