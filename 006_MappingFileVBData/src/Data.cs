@@ -78,23 +78,22 @@ namespace MappingFile.VBData
         /// </summary>
         public int GetFirstFileIsn(int kind, int isn)
         {
-            object objectValue = null;
-            objectValue = RuntimeHelpers.GetObjectValue(GetRC(kind, isn));
+            object card = RuntimeHelpers.GetObjectValue(GetRC(kind, isn));
 
-            if (Operators.ConditionalCompareObjectEqual(NewLateBinding.LateGet(objectValue, null, "FilesCnt", new object[0], null, null, null), 0, false))
+            if (Operators.ConditionalCompareObjectEqual(NewLateBinding.LateGet(card, null, "FilesCnt", new object[0], null, null, null), 0, false))
             {
                 return -1;
             }
             else
             {
-                return Conversions.ToInteger(NewLateBinding.LateGet(NewLateBinding.LateGet(objectValue, null, "Files", new object[] { 0 }, null, null, null), null, "Isn", new object[0], null, null, null));
+                return Conversions.ToInteger(NewLateBinding.LateGet(NewLateBinding.LateGet(card, null, "Files", new object[] { 0 }, null, null, null), null, "Isn", new object[0], null, null, null));
             }
         }
 
         public int GetFileEDSCount(int isn_file)
         {
-            object objectValue = RuntimeHelpers.GetObjectValue(GetFile(isn_file));
-            return Conversions.ToInteger(NewLateBinding.LateGet(objectValue, null, "EDScnt", new object[0], null, null, null));
+            object file = RuntimeHelpers.GetObjectValue(GetFile(isn_file));
+            return Conversions.ToInteger(NewLateBinding.LateGet(file, null, "EDScnt", new object[0], null, null, null));
         }
 
         /// <summary>
@@ -103,30 +102,29 @@ namespace MappingFile.VBData
         /// </summary>
         public void PrepareData(int kind, int isn, int isn_file)
         {
-            bool flag2;
+            bool prepared;
             ICrypto3 sig;
             Dictionary dict;
             Dictionary<string, object> doc;
-            object objectValue = null;
+            object card = null;
             object file = null;
-            file = null;
             this.UserName = Conversions.ToString(NewLateBinding.LateGet(NewLateBinding.LateGet(_Head, null, "UserInfo", new object[0], null, null, null), null, "Name", new object[0], null, null, null));
-            objectValue = RuntimeHelpers.GetObjectValue(this.GetRC(kind, isn));
+            card = RuntimeHelpers.GetObjectValue(this.GetRC(kind, isn));
             // For kind 4 the row is a resolution's parent card, so the real card kind is read from
             // its document group instead of using the argument.
             if (kind == 4)
             {
-                this.Kind = Conversions.ToInteger(NewLateBinding.LateGet(NewLateBinding.LateGet(objectValue, null, "DocGroup", new object[0], null, null, null), null, "RcKind", new object[0], null, null, null));
+                this.Kind = Conversions.ToInteger(NewLateBinding.LateGet(NewLateBinding.LateGet(card, null, "DocGroup", new object[0], null, null, null), null, "RcKind", new object[0], null, null, null));
             }
             else
             {
                 this.Kind = kind;
             }
 
-            this.RegNum = Conversions.ToString(NewLateBinding.LateGet(objectValue, null, "RegNum", new object[0], null, null, null));
-            this.DocDate = Conversions.ToDate(NewLateBinding.LateGet(objectValue, null, "DocDate", new object[0], null, null, null));
+            this.RegNum = Conversions.ToString(NewLateBinding.LateGet(card, null, "RegNum", new object[0], null, null, null));
+            this.DocDate = Conversions.ToDate(NewLateBinding.LateGet(card, null, "DocDate", new object[0], null, null, null));
             file = RuntimeHelpers.GetObjectValue(this.GetFile(isn_file));
-            flag2 = false;
+            prepared = false;
             // A DBNull Contents means the file body cannot be reached; failing here gives a
             // clearer error than the Prepare call would.
             if (DBNull.Value.Equals(RuntimeHelpers.GetObjectValue(NewLateBinding.LateGet(file, null, "Contents", new object[0], null, null, null))))
@@ -134,7 +132,7 @@ namespace MappingFile.VBData
 
             try
             {
-                object objectValue2 = NewLateBinding.LateGet(file, null, "Contents", new object[0], null, null, null);
+                object contents = NewLateBinding.LateGet(file, null, "Contents", new object[0], null, null, null);
 
                 object[] args = new object[] { _AppTempFolder };
 
@@ -142,7 +140,7 @@ namespace MappingFile.VBData
                 // exported to.
                 bool[] CopyBackList = new bool[] { true };
 
-                NewLateBinding.LateCall(objectValue2, null, "Prepare", args, null, null, CopyBackList, true);
+                NewLateBinding.LateCall(contents, null, "Prepare", args, null, null, CopyBackList, true);
 
                 // When the folder is written back, later paths and the error message use the
                 // returned folder.
@@ -157,7 +155,7 @@ namespace MappingFile.VBData
 
             try
             {
-                flag2 = Conversions.ToBoolean(NewLateBinding.LateGet(NewLateBinding.LateGet(file, null, "Contents", new object[0], null, null, null), null, "Prepared", new object[0], null, null, null));
+                prepared = Conversions.ToBoolean(NewLateBinding.LateGet(NewLateBinding.LateGet(file, null, "Contents", new object[0], null, null, null), null, "Prepared", new object[0], null, null, null));
             }
             catch (Exception ex)
             {
@@ -167,7 +165,7 @@ namespace MappingFile.VBData
 
             try
             {
-                if (flag2)
+                if (prepared)
                 {
                     FileName = Path.Combine(_AppTempFolder, Conversions.ToString(NewLateBinding.LateGet(NewLateBinding.LateGet(file, null, "Contents", new object[0], null, null, null), null, "Name", new object[0], null, null, null)));
                 }
@@ -182,13 +180,13 @@ namespace MappingFile.VBData
                 throw new Exception(string.Format("Ошибка получения имени выгруженного файла.", new object[0]), ex);
             }
 
-            string _FileName = FileName;
+            string exportedFile = FileName;
 
             // Copies the export to a GUID name with the same extension, for example
             // "a1b2....docx", so repeated prints never collide and the copy outlives UnPrepare.
-            FileName = Path.Combine(_AppTempFolder, string.Concat(Guid.NewGuid().ToString(), new FileInfo(_FileName).Extension));
+            FileName = Path.Combine(_AppTempFolder, string.Concat(Guid.NewGuid().ToString(), new FileInfo(exportedFile).Extension));
 
-            System.IO.File.Copy(_FileName, FileName);
+            System.IO.File.Copy(exportedFile, FileName);
 
             // Releases the exported original only after the copy exists; calling it before
             // File.Copy would leave nothing to copy.
@@ -319,11 +317,11 @@ namespace MappingFile.VBData
 
             bool[] CopyBackList = new bool[] { false, true };
 
-            object getFile = NewLateBinding.LateGet(_Head, null, "GetRow", args, null, null, CopyBackList);
+            object file = NewLateBinding.LateGet(_Head, null, "GetRow", args, null, null, CopyBackList);
 
             if (CopyBackList[1]) isn_file = (int)Conversions.ChangeType(RuntimeHelpers.GetObjectValue(args[1]), typeof(int));
 
-            return getFile;
+            return file;
         }
 
         /// <summary>
