@@ -261,8 +261,8 @@ namespace MappingFile.VBData
 
             checked
             {
-                int num = ((IDictionary)dict).Count - 1;
-                for (int i = 0; i <= num; i++)
+                int last = ((IDictionary)dict).Count - 1;
+                for (int i = 0; i <= last; i++)
                 {
                     result.Add(NewLateBinding.LateIndexGet(((IDictionary)dict).Keys(), new object[] { i }, null).ToString(), RuntimeHelpers.GetObjectValue(NewLateBinding.LateIndexGet(((IDictionary)dict).Items(), new object[] { i }, null)));
                 }
@@ -277,28 +277,26 @@ namespace MappingFile.VBData
         /// </summary>
         private string GetPartX500(string x500val, string codePart)
         {
-            string text = x500val;
-            long num;
+            long i;
 
             checked
             {
-                string[] array;
-                string[] array2 = text.Split(',');
-                long num2 = 0L;
-                long num3 = Information.UBound(array2, 1);
-                for (num = num2; num <= num3; num++)
+                string[] keyValue;
+                string[] parts = x500val.Split(',');
+                long last = Information.UBound(parts, 1);
+                for (i = 0L; i <= last; i++)
                 {
-                    if (array2[(int)num].Contains("="))
+                    if (parts[(int)i].Contains("="))
                     {
-                        array2[(int)num] = array2[(int)num].Trim();
+                        parts[(int)i] = parts[(int)i].Trim();
                         // Splits at the first "=" only, so a value containing "=" stays whole; for
                         // "CN=A=B" the result is "A=B".
-                        array = array2[(int)num].Split("=".ToCharArray(), 2);
-                        if (Operators.CompareString(array[0].ToUpper(), codePart.ToUpper(), false) == 0)
+                        keyValue = parts[(int)i].Split("=".ToCharArray(), 2);
+                        if (Operators.CompareString(keyValue[0].ToUpper(), codePart.ToUpper(), false) == 0)
                         {
                             // The value keeps any spaces around "=", for example "CN = X" gives "
                             // X".
-                            return array[1];
+                            return keyValue[1];
                         }
                     }
                 }
