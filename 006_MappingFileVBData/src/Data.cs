@@ -230,7 +230,7 @@ namespace MappingFile.VBData
             {
                 // The signature details are taken from the item at position 2 of the returned
                 // collection, and from its SignCert entry within that.
-                doc = ConvertDictionary((Dictionary)NewLateBinding.LateIndexGet(((IDictionary)dict).Items(), new object[] { 2 }, null));
+                doc = ConvertDictionary((Dictionary)NewLateBinding.LateIndexGet(dict.Items(), new object[] { 2 }, null));
 
                 doc = ConvertDictionary((Dictionary)doc["SignCert"]);
 
@@ -257,14 +257,14 @@ namespace MappingFile.VBData
         /// </summary>
         private Dictionary<string, object> ConvertDictionary(Dictionary dict)
         {
-            Dictionary<string, object> result = new Dictionary<string, object>(((IDictionary)dict).Count);
+            Dictionary<string, object> result = new Dictionary<string, object>(dict.Count);
 
             checked
             {
-                int last = ((IDictionary)dict).Count - 1;
+                int last = dict.Count - 1;
                 for (int i = 0; i <= last; i++)
                 {
-                    result.Add(NewLateBinding.LateIndexGet(((IDictionary)dict).Keys(), new object[] { i }, null).ToString(), RuntimeHelpers.GetObjectValue(NewLateBinding.LateIndexGet(((IDictionary)dict).Items(), new object[] { i }, null)));
+                    result.Add(NewLateBinding.LateIndexGet(dict.Keys(), new object[] { i }, null).ToString(), RuntimeHelpers.GetObjectValue(NewLateBinding.LateIndexGet(dict.Items(), new object[] { i }, null)));
                 }
             }
 
