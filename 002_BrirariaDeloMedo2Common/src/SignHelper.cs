@@ -38,8 +38,7 @@ namespace Briraria.Delo.Medo2.Common
 			Func<int, Dictionary> getStore = idx =>
 			{
 				var store = stores[idx];
-				var storeSettings = GetStoreConfig(store);
-				return storeSettings;
+				return GetStoreConfig(store);
 			};
 			var count = stores.Length;
 			// Index 0 becomes the target store; an empty array throws here, so at least one store
@@ -139,7 +138,7 @@ namespace Briraria.Delo.Medo2.Common
 				{
 					// Certificate ids are numbered from 1: CertID1 to CertID{CertCount}.
 					var certID = string.Format("CertID{0}", i + 1);
-					var t = GetSignFields(((Scripting.Dictionary)config), certID)[certID];
+					var t = GetSignFields(result, certID)[certID];
 					var id = t != null ? t.ToString() : null;
 					if (!string.IsNullOrEmpty(id))
 					{
@@ -199,27 +198,26 @@ namespace Briraria.Delo.Medo2.Common
 		/// Подпись файла сертификатом
 		/// </summary>
 		/// <param name="fileName">Имя файла</param>
-		/// <param name="certSerialNamber">Серийный номер сертификата</param>
+		/// <param name="certSerialNumber">Серийный номер сертификата</param>
 		/// <param name="storeName">Имя хранилища</param>
 		/// <returns>Подписанный файл</returns>
-		public static byte[] Sign(string fileName, string certSerialNamber, string storeName)
+		public static byte[] Sign(string fileName, string certSerialNumber, string storeName)
 		{
-			var succseedConst = "DONE";
-			var result = (byte[])null;
-			var tempPath = Path.GetTempPath();
+			var succeedConst = "DONE";
+			byte[] result = null;
 
 			// The signature is written next to the source file with an "_s" suffix, which is read
 			// back and then always deleted.
 			var filename_s = string.Format("{0}_s", fileName);
 			// The certificate is found by serial number, compared case-insensitively, across the
 			// stores EnumCertificates gets for an empty store name.
-			var cert = EnumCertificates("").Where(item => string.Compare(item.SerialNumber, certSerialNamber, true) == 0).FirstOrDefault();
+			var cert = EnumCertificates("").Where(item => string.Compare(item.SerialNumber, certSerialNumber, true) == 0).FirstOrDefault();
 
 			try
 			{
 				var crypto = new Crypto2Class();
 				var res = crypto.Init("SERVER=\"localhost\";GSSilent=TRUE;");
-				if (res != succseedConst)
+				if (res != succeedConst)
 					throw new Exception(string.Format("Не удалось инициализировать модуль BRIRARIACrypto, по следующей причине: {0}", res));
 				var pki = new PKIClass();
 				pki.Init("");
@@ -232,7 +230,7 @@ namespace Briraria.Delo.Medo2.Common
 				// additional stores.
 				pki.SetCurrentStore(GetAllStoresConfig(storeAddresses));
 				var signResult = crypto.Sign(fileName, filename_s, cert.Id);
-				if (signResult != succseedConst)
+				if (signResult != succeedConst)
 					throw new Exception(string.Format("Не удалось выполнить подписание, по следующей причине: {0}", signResult));
 				result = File.ReadAllBytes(filename_s);
 			}
@@ -247,10 +245,10 @@ namespace Briraria.Delo.Medo2.Common
 		/// Подпись файла сертификатом
 		/// </summary>
 		/// <param name="file">Байты Файла</param>
-		/// <param name="certSerialNamber">Серийный номер сертификата</param>
+		/// <param name="certSerialNumber">Серийный номер сертификата</param>
 		/// <param name="storeName">Имя хранилища</param>
 		/// <returns>Подписанный файл</returns>
-		public static byte[] Sign(Byte[] file, string certSerialNamber, string storeName)
+		public static byte[] Sign(Byte[] file, string certSerialNumber, string storeName)
 		{
 			var tempPath = Path.GetTempPath();
 			var tempfilePath = Path.Combine(tempPath, Guid.NewGuid().ToString());
@@ -260,7 +258,7 @@ namespace Briraria.Delo.Medo2.Common
 				// created.
 				if (file != null)
 					File.WriteAllBytes(tempfilePath, file);
-				return Sign(tempfilePath, certSerialNamber, storeName);
+				return Sign(tempfilePath, certSerialNumber, storeName);
 			}
 			finally
 			{
@@ -280,11 +278,11 @@ namespace Briraria.Delo.Medo2.Common
 			var storeCertificates = stores.Select(
 				s =>
 				{
-					object stores1 = GetStoreConfig(s);
-					pki.EnumCertificates(ref stores1);
+					object config = GetStoreConfig(s);
+					pki.EnumCertificates(ref config);
 					// Each store's certificate listing is read; the first store whose listing
 					// values contain certID wins.
-					return new { Store = s, Config = (Dictionary)stores1 };
+					return new { Store = s, Config = (Dictionary)config };
 				}).FirstOrDefault(o =>
 					(((IDictionary)o.Config).Items() as object[])
 					.Select(s => s.ToString()).Contains(certID));
