@@ -22,7 +22,7 @@ namespace Briraria.Delo.Medo2.Common.XSD
     [SerializableAttribute()]
     public class Addressee : Anyone
     {
-        private string gb;
+        private string _comment;
 
         /// <summary>
         /// <para>
@@ -33,11 +33,11 @@ namespace Briraria.Delo.Medo2.Common.XSD
         {
             get
             {
-                return this.gb;
+                return this._comment;
             }
             set
             {
-                this.gb = value;
+                this._comment = value;
             }
         }
     }
@@ -56,8 +56,8 @@ namespace Briraria.Delo.Medo2.Common.XSD
     [SerializableAttribute()]
     public class Signatory : Anyone
     {
-        private Nullable<System.DateTime> gc;
-        private string gd;
+        private Nullable<System.DateTime> _signed;
+        private string _comment;
 
         /// <summary>
         /// <para>
@@ -69,11 +69,11 @@ namespace Briraria.Delo.Medo2.Common.XSD
         {
             get
             {
-                return this.gc;
+                return this._signed;
             }
             set
             {
-                this.gc = value;
+                this._signed = value;
             }
         }
 
@@ -86,11 +86,11 @@ namespace Briraria.Delo.Medo2.Common.XSD
         {
             get
             {
-                return this.gd;
+                return this._comment;
             }
             set
             {
-                this.gd = value;
+                this._comment = value;
             }
         }
     }
@@ -109,7 +109,7 @@ namespace Briraria.Delo.Medo2.Common.XSD
     [SerializableAttribute()]
     public class ReportPrepared : Notification
     {
-        private Signatory ge;
+        private Signatory _signatory;
 
         /// <summary>
         /// <para>
@@ -120,11 +120,11 @@ namespace Briraria.Delo.Medo2.Common.XSD
         {
             get
             {
-                return this.ge;
+                return this._signatory;
             }
             set
             {
-                this.ge = value;
+                this._signatory = value;
             }
         }
     }
@@ -143,7 +143,7 @@ namespace Briraria.Delo.Medo2.Common.XSD
     [SerializableAttribute()]
     public class ReportSent : Notification
     {
-        private DocumentReference gf;
+        private DocumentReference _report;
         /// <summary>
         /// <para>
         /// Ссылка на исполненные документы
@@ -153,11 +153,11 @@ namespace Briraria.Delo.Medo2.Common.XSD
         {
             get
             {
-                return this.gf;
+                return this._report;
             }
             set
             {
-                this.gf = value;
+                this._report = value;
             }
         }
     }
@@ -177,13 +177,13 @@ namespace Briraria.Delo.Medo2.Common.XSD
     public class DocumentReference
     {
 
-        private string gg;
-        private string gh;
-        private string gi;
-        private string gj;
-        private string gk;
-        private DocumentNumber gl;
-        private string gm;
+        private string _region;
+        private string _organization;
+        private string _person;
+        private string _department;
+        private string _post;
+        private DocumentNumber _num;
+        private string _comment;
 
         /// <summary>
         /// <para>
@@ -194,11 +194,11 @@ namespace Briraria.Delo.Medo2.Common.XSD
         {
             get
             {
-                return this.gg;
+                return this._region;
             }
             set
             {
-                this.gg = value;
+                this._region = value;
             }
         }
 
@@ -211,11 +211,11 @@ namespace Briraria.Delo.Medo2.Common.XSD
         {
             get
             {
-                return this.gh;
+                return this._organization;
             }
             set
             {
-                this.gh = value;
+                this._organization = value;
             }
         }
 
@@ -228,11 +228,11 @@ namespace Briraria.Delo.Medo2.Common.XSD
         {
             get
             {
-                return this.gi;
+                return this._person;
             }
             set
             {
-                this.gi = value;
+                this._person = value;
             }
         }
 
@@ -245,11 +245,11 @@ namespace Briraria.Delo.Medo2.Common.XSD
         {
             get
             {
-                return this.gj;
+                return this._department;
             }
             set
             {
-                this.gj = value;
+                this._department = value;
             }
         }
 
@@ -262,11 +262,11 @@ namespace Briraria.Delo.Medo2.Common.XSD
         {
             get
             {
-                return this.gk;
+                return this._post;
             }
             set
             {
-                this.gk = value;
+                this._post = value;
             }
         }
 
@@ -279,11 +279,11 @@ namespace Briraria.Delo.Medo2.Common.XSD
         {
             get
             {
-                return this.gl;
+                return this._num;
             }
             set
             {
-                this.gl = value;
+                this._num = value;
             }
         }
 
@@ -296,11 +296,11 @@ namespace Briraria.Delo.Medo2.Common.XSD
         {
             get
             {
-                return this.gm;
+                return this._comment;
             }
             set
             {
-                this.gm = value;
+                this._comment = value;
             }
         }
     }
@@ -320,8 +320,8 @@ namespace Briraria.Delo.Medo2.Common.XSD
     [SerializableAttribute()]
     public class CourseChanged : Notification
     {
-        private string gn;
-        private DocumentReference go;
+        private string _courseText;
+        private DocumentReference _reference;
 
         /// <summary>
         /// <para>
@@ -332,11 +332,11 @@ namespace Briraria.Delo.Medo2.Common.XSD
         {
             get
             {
-                return this.gn;
+                return this._courseText;
             }
             set
             {
-                this.gn = value;
+                this._courseText = value;
             }
         }
 
@@ -349,11 +349,11 @@ namespace Briraria.Delo.Medo2.Common.XSD
         {
             get
             {
-                return this.go;
+                return this._reference;
             }
             set
             {
-                this.go = value;
+                this._reference = value;
             }
         }
     }
