@@ -9,16 +9,16 @@ namespace Briraria.Delo.Medo2.Common
         /// </summary>
         public const string CarmaId = "17DBC324-B1CB-441d-8F1F-8766A83A484A";
         /// <summary>
-        /// This name begins with a Cyrillic letter, so references must use the same character.
+        /// The container's passport; it is packed into the ContainerFileName archive.
         /// </summary>
-        public const string СontainerFileName = "passport.xml";
+        public const string ContainerPassportFileName = "passport.xml";
         public const string OutEnvelopeFileName = "Envelope.ini";
         public const string InEnvelopeFileName = "Envelope.ltr";
         public const string InEnvelopeExt = ".ltr";
         public const string AuditFileName = "Audit.xml";
         public const string AuditErrorsFileName = "AuditErrors.xml";
         public const string CommonconfigFileName = "Commonconfig.xml";
-        public const string ContaimerFileName = "container.edc.zip";
+        public const string ContainerFileName = "container.edc.zip";
         public const string FailureFileName = "failure.txt";
         public static readonly string[] DocumentFileName = {"document.xml", "notification.xml"};
     }

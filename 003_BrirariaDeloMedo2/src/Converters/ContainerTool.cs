@@ -11,7 +11,7 @@ namespace Briraria.Delo.Medo2.Converters
         /// <summary>Паспорт контейнера (passport.xml, имя без учёта регистра); null, если его нет.</summary>
         public static Message.File GetPassportFile(Message msg)
         {
-            return msg.Files.FirstOrDefault(f => f.Name.ToLower() == Constants.СontainerFileName);
+            return msg.Files.FirstOrDefault(f => f.Name.ToLower() == Constants.ContainerPassportFileName);
         }
     }
 }

@@ -51,7 +51,7 @@ namespace Briraria.Delo.Medo2.Converters
 
         private static Message.File GetContainerFile(Message msg)
         {
-            return msg.Files.FirstOrDefault(f => f.Name.ToLower() == Constants.ContaimerFileName);
+            return msg.Files.FirstOrDefault(f => f.Name.ToLower() == Constants.ContainerFileName);
         }
     }
 }
