@@ -3,7 +3,7 @@ using System.Linq;
 
 namespace Briraria.Delo.Medo2.Converters
 {
-    public static class PbTechExtention
+    public static class PbTechExtension
     {
         public static IEnumerable<T> Items<T>(this root pbTechRoot)
         {
