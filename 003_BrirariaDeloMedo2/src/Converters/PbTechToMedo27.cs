@@ -186,7 +186,7 @@ namespace Briraria.Delo.Medo2.Converters
                     throw new Exception("Нет данных об элементе(ах) визуализации отметки ЭП.");
             }
 
-            var orgRegStamp = DelomHelper.GetRegistationStampByOrgName(delom, techHelper.OrgRegClassifName);
+            var orgRegStamp = DelomHelper.GetRegistrationStampByOrgName(delom, techHelper.OrgRegClassifName);
             
             if (orgRegStamp == null)
                 throw new Exception(String.Format("Не найден штамп о регистрации в организации \"{0}\"", techHelper.OrgRegClassifName));

@@ -27,7 +27,7 @@ namespace Briraria.Delo.Medo2.XmlConverters
                             type = medoInfoType.@in,
                             shablonType = 1
                         },
-                    registrationStamps = containerRoot.authors.Select(x => MakeRegistartionStamp(x)).ToArray(),
+                    registrationStamps = containerRoot.authors.Select(x => MakeRegistrationStamp(x)).ToArray(),
                     signatureStamps = MakeSignStampArray(containerRoot.authors)
                 };
             string retVal = delomRoot.SerializeToXml();
@@ -47,7 +47,7 @@ namespace Briraria.Delo.Medo2.XmlConverters
             catch { return false; }
         }
 
-        private documentRegistrationStamp MakeRegistartionStamp(issuer _issuer)
+        private documentRegistrationStamp MakeRegistrationStamp(issuer _issuer)
         {
             return new documentRegistrationStamp()
             {

@@ -85,7 +85,7 @@ namespace Briraria.Delo.Medo2.XmlConverters
             MakeAuthorList(ref containerRoot, delomRoot);
             foreach (documentSignatureStamp delomStampSign in delomRoot.signatureStamps.Where(s => s.visible))
             {
-                AddSingStampFromDelom(ref containerRoot, delomStampSign);
+                AddSignStampFromDelom(ref containerRoot, delomStampSign);
             }
             string retVal = containerRoot.SerializeToXml();
 
@@ -172,12 +172,12 @@ namespace Briraria.Delo.Medo2.XmlConverters
 
             // Fallback registration stamp for authors whose organization has no stamp of its own.
             // It can be null, in which case those authors get no registration.
-            documentRegistrationStamp firstRegStamp = delomRoot.GetRegistationStampByOrgName(this.OrgRegClassifName);
+            documentRegistrationStamp firstRegStamp = delomRoot.GetRegistrationStampByOrgName(this.OrgRegClassifName);
 
             for (int i = 0; i < containerRoot.authors.Length; i++)
             {
                 issuer issuer = containerRoot.authors[i];
-                documentRegistrationStamp regStamp = delomRoot.GetRegistationStampByOrgName(issuer.organization.title);
+                documentRegistrationStamp regStamp = delomRoot.GetRegistrationStampByOrgName(issuer.organization.title);
 
                 if (regStamp == null)
                     regStamp = firstRegStamp;
@@ -201,7 +201,7 @@ namespace Briraria.Delo.Medo2.XmlConverters
         /// has a matching title, GetAuthor appends a new author, and that author has no
         /// registration.
         /// </summary>
-        private void AddSingStampFromDelom(ref container containerRoot, documentSignatureStamp delomStamp)
+        private void AddSignStampFromDelom(ref container containerRoot, documentSignatureStamp delomStamp)
         {
             string organization = delomStamp.signer.organization ?? this.OrgRegClassifName;
             issuer containerAuthor = GetAuthor(containerRoot, organization);

@@ -7,7 +7,7 @@ namespace Briraria.Delo.Medo2.Converters.Delom
 {
     public static class DelomHelper
     {
-        public static documentRegistrationStamp GetRegistationStampByOrgName(this document delomRoot, string orgName)
+        public static documentRegistrationStamp GetRegistrationStampByOrgName(this document delomRoot, string orgName)
         {
             try
             {
