@@ -108,7 +108,7 @@ namespace Tests.Container
                 result.Files.Select(f => f.Name).OrderBy(n => n));
             string passport = result.Files.Single(f => f.Name == "passport.xml").Path;
             string report = "";
-            Assert.True(new XmlValidateHelper().ValidateFile(XmlValidateHelper.Shema.IEDMS_Container_1_0, passport, ref report), report);
+            Assert.True(new XmlValidateHelper().ValidateFile(XmlValidateHelper.Schema.IEDMS_Container_1_0, passport, ref report), report);
             var con = XmlSerializationHelper.DeserializeFromFile<container>(passport);
             Assert.Equal("66666666-2222-3333-4444-555555555555", con.uid);
             Assert.Equal("77777777-2222-3333-4444-555555555555", con.requisites.links.Single().uid);

@@ -54,7 +54,7 @@ namespace Tests.Container
             string xml = converter.Convert(DelomXml());
 
             string report = "";
-            Assert.True(new XmlValidateHelper().ValidateXml(XmlValidateHelper.Shema.IEDMS_Container_1_0, xml, ref report), report);
+            Assert.True(new XmlValidateHelper().ValidateXml(XmlValidateHelper.Schema.IEDMS_Container_1_0, xml, ref report), report);
             var con = xml.DeserializeFromXml<container>();
             Assert.Equal(new[] { "Org A", "Org B" }, con.authors.Select(a => a.organization.title));
             Assert.Equal(new string('1', 31), con.authors[0].registration.number);

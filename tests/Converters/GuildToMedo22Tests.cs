@@ -32,7 +32,7 @@ namespace Tests.Converters
             string text = File.ReadAllText(document);
             Assert.Contains("xdms:created=\"2026-01-01T10:00:00\"", text);
             Assert.Contains("<xdms:title>Письмо</xdms:title>", text);
-            Assert.True(new XmlValidateHelper().ValidateFile(XmlValidateHelper.Shema.IEDMS_2_2, document));
+            Assert.True(new XmlValidateHelper().ValidateFile(XmlValidateHelper.Schema.IEDMS_2_2, document));
             Assert.NotNull(result.Files.Find(f => f.Name == "letter.pdf"));
         }
 

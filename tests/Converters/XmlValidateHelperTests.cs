@@ -11,11 +11,11 @@ namespace Tests.Converters
             var helper = new XmlValidateHelper();
             string report = "";
 
-            Assert.True(helper.ValidateFile(XmlValidateHelper.Shema.IEDMS_2_7, WriteFile(Root, "p27.xml", Passport("2.7")), ref report));
+            Assert.True(helper.ValidateFile(XmlValidateHelper.Schema.IEDMS_2_7, WriteFile(Root, "p27.xml", Passport("2.7")), ref report));
             Assert.Equal("", report);
-            Assert.True(helper.ValidateXml(XmlValidateHelper.Shema.IEDMS_2_2, Passport("2.2"), ref report));
+            Assert.True(helper.ValidateXml(XmlValidateHelper.Schema.IEDMS_2_2, Passport("2.2"), ref report));
 
-            Assert.False(helper.ValidateXml(XmlValidateHelper.Shema.IEDMS_2_2, Passport("2.7"), ref report));
+            Assert.False(helper.ValidateXml(XmlValidateHelper.Schema.IEDMS_2_2, Passport("2.7"), ref report));
             Assert.Contains("version", report);
         }
 
@@ -25,10 +25,10 @@ namespace Tests.Converters
             var helper = new XmlValidateHelper();
             string report = "";
 
-            Assert.False(helper.ValidateXml(XmlValidateHelper.Shema.IEDMS_2_7, Passport("2.7", "<xdms:body/>"), ref report));
+            Assert.False(helper.ValidateXml(XmlValidateHelper.Schema.IEDMS_2_7, Passport("2.7", "<xdms:body/>"), ref report));
             Assert.NotEqual("", report);
             report = "";
-            Assert.False(helper.ValidateXml(XmlValidateHelper.Shema.IEDMS_2_7, "<envelope xmlns=\"urn:other\"/>", ref report));
+            Assert.False(helper.ValidateXml(XmlValidateHelper.Schema.IEDMS_2_7, "<envelope xmlns=\"urn:other\"/>", ref report));
             Assert.NotEqual("", report);
         }
     }

@@ -99,10 +99,10 @@ namespace Briraria.Delo.Medo2.Converters
 
             //проверяем формат        
             var xmlh = new XmlValidateHelper();
-            var shema = iedmsVersion == "2.7" ? XmlValidateHelper.Shema.IEDMS_2_7 : XmlValidateHelper.Shema.IEDMS_2_2;
+            var schema = iedmsVersion == "2.7" ? XmlValidateHelper.Schema.IEDMS_2_7 : XmlValidateHelper.Schema.IEDMS_2_2;
 
             string msgRes = "";
-            if (!xmlh.ValidateFile(shema, mainFile.Path, ref msgRes))
+            if (!xmlh.ValidateFile(schema, mainFile.Path, ref msgRes))
             {
                 throw new Exception(msgRes);
             }

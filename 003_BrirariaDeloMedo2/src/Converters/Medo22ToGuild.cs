@@ -126,8 +126,8 @@ namespace Briraria.Delo.Medo2.Converters
             var xvh = new XmlValidateHelper();
 
             Message.File result = xmlFiles.FirstOrDefault(f =>
-                xvh.ValidateFile(XmlValidateHelper.Shema.IEDMS_2_7, f.Path) || 
-                xvh.ValidateFile(XmlValidateHelper.Shema.IEDMS_2_2, f.Path) 
+                xvh.ValidateFile(XmlValidateHelper.Schema.IEDMS_2_7, f.Path) || 
+                xvh.ValidateFile(XmlValidateHelper.Schema.IEDMS_2_2, f.Path) 
                 );
 
             return result;

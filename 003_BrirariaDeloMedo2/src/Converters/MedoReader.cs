@@ -85,19 +85,19 @@ namespace Briraria.Delo.Medo2.Converters
 			{
 				// A file valid as 2.7 or 2.2 goes to medo22 when medo22 accepts the message. A 2.7
 				// file reaches medo27 only when medo22 declines it.
-				if ((validator.ValidateFile(XmlValidateHelper.Shema.IEDMS_2_7, messageFile.Path) || validator.ValidateFile(XmlValidateHelper.Shema.IEDMS_2_2, messageFile.Path))
+				if ((validator.ValidateFile(XmlValidateHelper.Schema.IEDMS_2_7, messageFile.Path) || validator.ValidateFile(XmlValidateHelper.Schema.IEDMS_2_2, messageFile.Path))
 					&& medo22.IsConvertable(sourceMessage))
 				{
 					converter = medo22;
 					break;
 				}
-				else if (validator.ValidateFile(XmlValidateHelper.Shema.IEDMS_Container_1_0, messageFile.Path)
+				else if (validator.ValidateFile(XmlValidateHelper.Schema.IEDMS_Container_1_0, messageFile.Path)
 					&& medo27.IsConvertable(sourceMessage))
 				{
 					converter = medo27;
 					break;
 				}				
-				else if (validator.ValidateFile(XmlValidateHelper.Shema.IEDMS_2_7, messageFile.Path)
+				else if (validator.ValidateFile(XmlValidateHelper.Schema.IEDMS_2_7, messageFile.Path)
 					&& medo27.IsConvertable(sourceMessage))
 				{
 					converter = medo27;

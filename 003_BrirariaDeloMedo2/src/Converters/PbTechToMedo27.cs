@@ -116,7 +116,7 @@ namespace Briraria.Delo.Medo2.Converters
 
             // Schema validation happens before passport.xml is written. On failure nothing is
             // added to newMessage, but the files copied so far stay in tempMsgPath.
-            if (!xmlValidator.ValidateXml(Utils.XmlValidateHelper.Shema.IEDMS_Container_1_0, serializedContainer, ref xmlMistake))
+            if (!xmlValidator.ValidateXml(Utils.XmlValidateHelper.Schema.IEDMS_Container_1_0, serializedContainer, ref xmlMistake))
             {
                 throw new Exception("Ошибка валидации файла document.xml:\r\n" + xmlMistake);
             }

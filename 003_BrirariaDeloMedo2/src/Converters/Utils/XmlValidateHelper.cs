@@ -18,7 +18,7 @@ namespace Briraria.Delo.Medo2.Converters.Utils
         /// The resource holding each schema is looked up by the member's name, so renaming a member
         /// also means renaming its resource key.
         /// </summary>
-        public enum Shema
+        public enum Schema
         { 
             IEDMS_2_2,
             IEDMS_2_2_ORIGINAL,
@@ -41,7 +41,7 @@ namespace Briraria.Delo.Medo2.Converters.Utils
         /// <param name="path">Файл с ХМЛ</param>
         /// <param name="report">Отчет о проверке</param>
         /// <returns>Соответствует шему или нет</returns>
-        public bool ValidateFile(Shema schema, string path, ref string report)
+        public bool ValidateFile(Schema schema, string path, ref string report)
         {
             XmlDocument doc = new XmlDocument();
             // Clearing the resolver stops external DTDs and entities from being fetched while the
@@ -57,7 +57,7 @@ namespace Briraria.Delo.Medo2.Converters.Utils
         /// <param name="schema">Проверяемая схема</param>
         /// <param name="path">Файл с ХМЛ</param>
         /// <returns>Соответствует шему или нет</returns>
-        public bool ValidateFile(Shema schema, string path)
+        public bool ValidateFile(Schema schema, string path)
         {
             string report = "";
             return ValidateFile(schema, path, ref report);
@@ -70,7 +70,7 @@ namespace Briraria.Delo.Medo2.Converters.Utils
         /// <param name="xml">ХМЛ</param>
         /// <param name="report">Отчет о проверке</param>
         /// <returns>Соответствует шему или нет</returns>
-        public bool ValidateXml(Shema schema, string xml, ref string report)
+        public bool ValidateXml(Schema schema, string xml, ref string report)
         {
             string schemaXml = getSchemaXml(schema);
             XmlDocument doc = new XmlDocument();
@@ -110,7 +110,7 @@ namespace Briraria.Delo.Medo2.Converters.Utils
             validationEventResult.Add(e);
         }
 
-        private string getSchemaXml(Shema schema)
+        private string getSchemaXml(Schema schema)
         {
             string resName = schema.ToString();
             return Resource.ResourceManager.GetString(resName);
