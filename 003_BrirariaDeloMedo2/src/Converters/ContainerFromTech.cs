@@ -135,8 +135,8 @@ namespace Briraria.Delo.Medo2.Converters
                 rootContact techContact = (snd.isn_contact == snd.isn_organiz) 
                     ? null 
                     : techRoot.Items<rootContact>().First(x => x.isn_contact == snd.isn_contact);
-                containerAddressee containerAddresee = MakeContainerAddressee(techOrg, techContact);
-                ContainerBuilder.AddAddressee(ref containerRoot, containerAddresee);
+                containerAddressee addressee = MakeContainerAddressee(techOrg, techContact);
+                ContainerBuilder.AddAddressee(ref containerRoot, addressee);
             }
         }
 

@@ -80,11 +80,11 @@ namespace Briraria.Delo.Medo2.Converters
         /// <summary>
         /// Проверяет, можно ли конвертировать в формат Guild.
         /// </summary>
-        /// <param name="_sourceMessage"></param>
+        /// <param name="sourceMessage"></param>
         /// <returns></returns>
-        public bool IsConvertable(IBrirariaInteropMessage _sourceMessage)
+        public bool IsConvertable(IBrirariaInteropMessage sourceMessage)
         {
-            Message msg = (Message)_sourceMessage;
+            Message msg = (Message)sourceMessage;
 
             //Пакеты Guild запрещены
             Message.File zipFile = msg.Files.Find(f => System.Text.RegularExpressions.Regex.IsMatch(f.Name.ToLower(), ".edc.zip$"));

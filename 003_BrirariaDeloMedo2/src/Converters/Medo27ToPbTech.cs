@@ -173,9 +173,9 @@ namespace Briraria.Delo.Medo2.Converters
         /// container signature is taken out of msg. Names are compared ignoring case.
         /// </summary>
         private void RemoveEdsFiles(ref Message msg) {        	
-        	Message.File pasportFile = GetPassportFile(msg);
+        	Message.File passportFile = GetPassportFile(msg);
 			
-        	var con = XmlSerializationHelper.DeserializeFromFile<container>(pasportFile.Path);
+        	var con = XmlSerializationHelper.DeserializeFromFile<container>(passportFile.Path);
         	foreach (issuer ar in con.authors) {
         		foreach (issuerSign s in ar.sign) {
         			Message.File f = msg.Files.Find(

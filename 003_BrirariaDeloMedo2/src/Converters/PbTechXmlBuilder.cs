@@ -47,20 +47,20 @@ namespace Briraria.Delo.Medo2.Converters
 
         public static void AddSecurity(ref root r, string securlevel, string grif_name)
         {
-            var o = new rootSecurity_cl();
-            o.grif_name = grif_name;
-            o.securlevel = securlevel;
+            var security = new rootSecurity_cl();
+            security.grif_name = grif_name;
+            security.securlevel = securlevel;
             if (r.Items == null) r.Items = new object[0];
-            r.Items = r.Items.Concat(new object[] { o }).ToArray();
+            r.Items = r.Items.Concat(new object[] { security }).ToArray();
         }
 
         public static void AddSignKindCl(ref root r, string isn_lclassif, string classifName)
         {
-            var o = new rootSign_kind_cl();
-            o.classif_name = classifName;
-            o.isn_lclassif = isn_lclassif;
+            var signKind = new rootSign_kind_cl();
+            signKind.classif_name = classifName;
+            signKind.isn_lclassif = isn_lclassif;
             if (r.Items == null) r.Items = new object[0];
-            r.Items = r.Items.Concat(new object[] { o }).ToArray();
+            r.Items = r.Items.Concat(new object[] { signKind }).ToArray();
         }
 
         public static void AddFile(ref rootObject ro, string filePath, string description, string isn_ref_file, bool lock_flag = false, bool dontdel_flag = false, bool is_hidden = false, bool apply_eds = true, bool send_enabled = true)

@@ -119,8 +119,8 @@ namespace Briraria.Delo.Medo2.XmlConverters
             if (consists == null || consists.Length == 0)
                 return;
 
-            char[] digit = new char[] {'+'};
-            string[] splitConsists = consists.Split(digit);
+            char[] separators = new char[] {'+'};
+            string[] splitConsists = consists.Split(separators);
             pages = GetNumber(splitConsists[0]);
             if (splitConsists.Length > 1)
                 enclosurePages = GetNumber(splitConsists[1]);

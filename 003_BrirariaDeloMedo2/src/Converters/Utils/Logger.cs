@@ -30,16 +30,16 @@ namespace Briraria.Delo.Medo2.Converters.Utils
         /// <summary>
         /// Each line opens and closes the file and is prefixed with the local time and a tab.
         /// </summary>
-        public void WriteLine(string _newLine)
+        public void WriteLine(string line)
         {
             if (!loggerOn) return;
             StreamWriter sw = File.AppendText(filePath);
-            sw.WriteLine(DateTime.Now.ToString() + "\t" + _newLine);
+            sw.WriteLine(DateTime.Now.ToString() + "\t" + line);
             sw.Close();
         }
-        public void WriteLine(string _newLine, string[] parms)
+        public void WriteLine(string format, string[] parms)
         {
-            WriteLine(string.Format(_newLine, parms));
+            WriteLine(string.Format(format, parms));
         }
 
     }
