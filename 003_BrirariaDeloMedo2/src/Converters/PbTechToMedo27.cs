@@ -57,7 +57,7 @@ namespace Briraria.Delo.Medo2.Converters
             string serializedContainer = MakeContainerXml(sourceMessage, techHelper);
             // At this point signature localName values are ParamPack strings carrying the
             // signature body, not file names. The loops below replace them.
-            container container = (container) XmlSerializationHelper.DeserializeFromXml<container>(serializedContainer);
+            container container = XmlSerializationHelper.DeserializeFromXml<container>(serializedContainer);
 
             // Все файлы исходного сообщения, кроме паспорта и контейнера .delom, складываем в папку вновь созданного сообщения.
             foreach (var attachedFromSource in sourceMessage.Files.Where(f => f.Name.ToLower()!=("passport.xml")
@@ -285,7 +285,7 @@ namespace Briraria.Delo.Medo2.Converters
         /// <returns></returns>
     	private String FillContainerFromSourceMessage(String xmlContainer, Message techMessage, PbTechMessageHelper techHelper)
         {
-            var container = (Briraria.Delo.Medo2.Converters.Container.container)XmlSerializationHelper.DeserializeFromXml<Briraria.Delo.Medo2.Converters.Container.container>(xmlContainer);
+            var container = XmlSerializationHelper.DeserializeFromXml<Briraria.Delo.Medo2.Converters.Container.container>(xmlContainer);
 
             var tech = techHelper.TechRoot;
             var mainRcObject = tech.Items<rootObject>().Single(x => x.main == "true");
@@ -349,8 +349,7 @@ namespace Briraria.Delo.Medo2.Converters
 			// добавление ЭП авторов, эсли ЭП ДЛ существуют
 			if (mainRcObject.eds != null)
 			{
-			    foreach(var it in container.authors) {
-			        var author = (issuer)it;
+			    foreach(var author in container.authors) {
 			        if (author.sign == null) { continue; }
 			        
 			        foreach(var sig in author.sign) {
@@ -383,8 +382,7 @@ namespace Briraria.Delo.Medo2.Converters
 
 			    //заполнение данных автора (организация и исполнивший)
 			    //заполняем данные организации из классификатора
-			    foreach(var it in container.authors) {
-			    	var author = (issuer)it;
+			    foreach(var author in container.authors) {
 			    	var org = PbTechHelper.getOrgByName(tech, author.organization.title);
 			    	// The organization is replaced from the classifier only when a match by title
 			    	// is found. Otherwise the converter's values stay.
