@@ -199,9 +199,7 @@ namespace Briraria.Delo.Medo2.Converters
             }            
 
             // конвертируем в xml = новый delom
-            var newDelomXml = XmlSerializationHelper.SerializeToXml(delomRoot);
-            
-            return newDelomXml;
+            return XmlSerializationHelper.SerializeToXml(delomRoot);
         }
 
         private static string CombineInsideDirectory(string baseDir, string fileName)

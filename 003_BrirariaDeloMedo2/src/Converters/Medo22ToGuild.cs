@@ -69,9 +69,7 @@ namespace Briraria.Delo.Medo2.Converters
             else
             {
                 var msgPassport = XmlSerializationHelper.DeserializeFromFile<communication>(passportFile.Path);
-                string iedmsVersion = msgPassport.version;
-                iedmsVersion = "iedms " + iedmsVersion;
-                result.SetParm("format", iedmsVersion);
+                result.SetParm("format", "iedms " + msgPassport.version);
             }
 
             return Message.Cast(result);
@@ -125,12 +123,10 @@ namespace Briraria.Delo.Medo2.Converters
 
             var xvh = new XmlValidateHelper();
 
-            Message.File result = xmlFiles.FirstOrDefault(f =>
+            return xmlFiles.FirstOrDefault(f =>
                 xvh.ValidateFile(XmlValidateHelper.Schema.IEDMS_2_7, f.Path) || 
                 xvh.ValidateFile(XmlValidateHelper.Schema.IEDMS_2_2, f.Path) 
                 );
-
-            return result;
         }
     }
 }

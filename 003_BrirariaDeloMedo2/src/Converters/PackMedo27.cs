@@ -79,13 +79,9 @@ namespace Briraria.Delo.Medo2.Converters
         /// Only messages containing passport.xml, with the name compared ignoring case, are packed.
         /// </summary>
         public bool IsConvertable(IBrirariaInteropMessage sourceMessage) {
-        	bool ret = true;
-        	
         	Message.File passportFile = ((Message)sourceMessage).Files.Find(f => f.Name.ToLower() == "passport.xml");
         	
-        	ret = ret && (passportFile != null);
-        	
-        	return ret;
+        	return passportFile != null;
         }
 
         #endregion

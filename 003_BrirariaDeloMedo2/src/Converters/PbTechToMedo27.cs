@@ -261,7 +261,7 @@ namespace Briraria.Delo.Medo2.Converters
                     
                 newContainer = FillContainerFromSourceMessage(newContainer, techMessage, techHelper);
 
-                return (newContainer);
+                return newContainer;
             }
     	}
 
@@ -414,9 +414,7 @@ namespace Briraria.Delo.Medo2.Converters
 			
             ContainerFromTech.FillAddresseeFromTech(ref container, tech);
 
-            string str = XmlSerializationHelper.SerializeToXml(container);
-
-            return str;
+            return XmlSerializationHelper.SerializeToXml(container);
         }
 
         #endregion

@@ -30,8 +30,7 @@ namespace Briraria.Delo.Medo2.XmlConverters
                     registrationStamps = containerRoot.authors.Select(x => MakeRegistrationStamp(x)).ToArray(),
                     signatureStamps = MakeSignStampArray(containerRoot.authors)
                 };
-            string retVal = delomRoot.SerializeToXml();
-            return retVal;
+            return delomRoot.SerializeToXml();
         }
 
         /// <summary>

@@ -87,9 +87,7 @@ namespace Briraria.Delo.Medo2.XmlConverters
             {
                 AddSignStampFromDelom(ref containerRoot, delomStampSign);
             }
-            string retVal = containerRoot.SerializeToXml();
-
-            return retVal;
+            return containerRoot.SerializeToXml();
         }
 
         /// <summary>
