@@ -84,14 +84,14 @@ namespace Briraria.Delo.Medo2.Converters
 
             root techRoot = XmlSerializationHelper.DeserializeFromXml<root>(msg.GetParm("techpassportxml"));
 
-            var mainFile = PbTechHelper.GetMain(techRoot);
-            bool isVisibleDelom = tools.GetParm("hide_delom") == "true";
+            var mainObject = PbTechHelper.GetMain(techRoot);
+            bool isHiddenDelom = tools.GetParm("hide_delom") == "true";
             
             string descriptionOfLinkFile = (tools.GetParm("delom_link_by_desc") == "true")
                 ? "Комплект." + containerRoot.document.localName
                 : "Контейнер для элементов визуализации документов.delom";
 
-            PbTechXmlBuilder.AddFile(ref mainFile, path, descriptionOfLinkFile, "delom.delom", true, true, isVisibleDelom, false, false);
+            PbTechXmlBuilder.AddFile(ref mainObject, path, descriptionOfLinkFile, "delom.delom", true, true, isHiddenDelom, false, false);
             msg.SetParm("techpassportxml", XmlSerializationHelper.SerializeToXml(techRoot));
 
             return msg;            
@@ -134,7 +134,7 @@ namespace Briraria.Delo.Medo2.Converters
             
             // файл документа контейнера используем для заполн. delom.filename и под.шт. 
             var techRoot = XmlSerializationHelper.DeserializeFromXml<root>(msg.GetParm("techpassportxml"));
-            var mainFile = PbTechHelper.GetMain(techRoot);
+            var mainObject = PbTechHelper.GetMain(techRoot);
 
             if (tools.GetParm("delom_link_by_desc") == "true")
             {
@@ -142,7 +142,7 @@ namespace Briraria.Delo.Medo2.Converters
             }
             else
             {
-                delomRoot.filename = mainFile
+                delomRoot.filename = mainObject
                                     .file
                                     .ToList()
                                     .Find(f => f.name.ToLower() == documentFileName.ToLower())
@@ -164,7 +164,7 @@ namespace Briraria.Delo.Medo2.Converters
                     var edsFileName = stamp.signatureInfo.idCertificate;
                     edsFileName = edsFileName.Substring(11);
 
-                    var edsData = PbTechHelper.GetEdsByFileName(mainFile, edsFileName).eds_data;
+                    var edsData = PbTechHelper.GetEdsByFileName(mainObject, edsFileName).eds_data;
                     
                     //получаем данные о подписи.
                     string certAuthData = "";

@@ -53,10 +53,10 @@ namespace Briraria.Delo.Medo2.Converters.Container
 
             if (containerRoot.attachments != null)
             {
-                foreach (var author in containerRoot.attachments)
+                foreach (var attachment in containerRoot.attachments)
                 {
-                    if (author.signature != null)
-                        result = result.Concat(author.signature).ToList();
+                    if (attachment.signature != null)
+                        result = result.Concat(attachment.signature).ToList();
                 } 
             }
 
