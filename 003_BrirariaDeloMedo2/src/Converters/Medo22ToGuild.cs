@@ -69,9 +69,7 @@ namespace Briraria.Delo.Medo2.Converters
             else
             {
                 var msgPassport = XmlSerializationHelper.DeserializeFromFile<communication>(passportFile.Path);
-                string iedmsVersion = msgPassport.version;
-                iedmsVersion = "iedms " + iedmsVersion;
-                result.SetParm("format", iedmsVersion);
+                result.SetParm("format", "iedms " + msgPassport.version);
             }
 
             return Message.Cast(result);
@@ -80,11 +78,11 @@ namespace Briraria.Delo.Medo2.Converters
         /// <summary>
         /// Проверяет, можно ли конвертировать в формат Guild.
         /// </summary>
-        /// <param name="_sourceMessage"></param>
+        /// <param name="sourceMessage"></param>
         /// <returns></returns>
-        public bool IsConvertable(IBrirariaInteropMessage _sourceMessage)
+        public bool IsConvertable(IBrirariaInteropMessage sourceMessage)
         {
-            Message msg = (Message)_sourceMessage;
+            Message msg = (Message)sourceMessage;
 
             //Пакеты Guild запрещены
             Message.File zipFile = msg.Files.Find(f => System.Text.RegularExpressions.Regex.IsMatch(f.Name.ToLower(), ".edc.zip$"));
@@ -125,12 +123,10 @@ namespace Briraria.Delo.Medo2.Converters
 
             var xvh = new XmlValidateHelper();
 
-            Message.File result = xmlFiles.FirstOrDefault(f =>
-                xvh.ValidateFile(XmlValidateHelper.Shema.IEDMS_2_7, f.Path) || 
-                xvh.ValidateFile(XmlValidateHelper.Shema.IEDMS_2_2, f.Path) 
+            return xmlFiles.FirstOrDefault(f =>
+                xvh.ValidateFile(XmlValidateHelper.Schema.IEDMS_2_7, f.Path) || 
+                xvh.ValidateFile(XmlValidateHelper.Schema.IEDMS_2_2, f.Path) 
                 );
-
-            return result;
         }
     }
 }

@@ -27,11 +27,10 @@ namespace Briraria.Delo.Medo2.XmlConverters
                             type = medoInfoType.@in,
                             shablonType = 1
                         },
-                    registrationStamps = containerRoot.authors.Select(x => MakeRegistartionStamp(x)).ToArray(),
+                    registrationStamps = containerRoot.authors.Select(x => MakeRegistrationStamp(x)).ToArray(),
                     signatureStamps = MakeSignStampArray(containerRoot.authors)
                 };
-            string retVal = delomRoot.SerializeToXml();
-            return retVal;
+            return delomRoot.SerializeToXml();
         }
 
         /// <summary>
@@ -47,7 +46,7 @@ namespace Briraria.Delo.Medo2.XmlConverters
             catch { return false; }
         }
 
-        private documentRegistrationStamp MakeRegistartionStamp(issuer _issuer)
+        private documentRegistrationStamp MakeRegistrationStamp(issuer _issuer)
         {
             return new documentRegistrationStamp()
             {

@@ -85,11 +85,9 @@ namespace Briraria.Delo.Medo2.XmlConverters
             MakeAuthorList(ref containerRoot, delomRoot);
             foreach (documentSignatureStamp delomStampSign in delomRoot.signatureStamps.Where(s => s.visible))
             {
-                AddSingStampFromDelom(ref containerRoot, delomStampSign);
+                AddSignStampFromDelom(ref containerRoot, delomStampSign);
             }
-            string retVal = containerRoot.SerializeToXml();
-
-            return retVal;
+            return containerRoot.SerializeToXml();
         }
 
         /// <summary>
@@ -119,8 +117,8 @@ namespace Briraria.Delo.Medo2.XmlConverters
             if (consists == null || consists.Length == 0)
                 return;
 
-            char[] digit = new char[] {'+'};
-            string[] splitConsists = consists.Split(digit);
+            char[] separators = new char[] {'+'};
+            string[] splitConsists = consists.Split(separators);
             pages = GetNumber(splitConsists[0]);
             if (splitConsists.Length > 1)
                 enclosurePages = GetNumber(splitConsists[1]);
@@ -172,12 +170,12 @@ namespace Briraria.Delo.Medo2.XmlConverters
 
             // Fallback registration stamp for authors whose organization has no stamp of its own.
             // It can be null, in which case those authors get no registration.
-            documentRegistrationStamp firstRegStamp = delomRoot.GetRegistationStampByOrgName(this.OrgRegClassifName);
+            documentRegistrationStamp firstRegStamp = delomRoot.GetRegistrationStampByOrgName(this.OrgRegClassifName);
 
             for (int i = 0; i < containerRoot.authors.Length; i++)
             {
                 issuer issuer = containerRoot.authors[i];
-                documentRegistrationStamp regStamp = delomRoot.GetRegistationStampByOrgName(issuer.organization.title);
+                documentRegistrationStamp regStamp = delomRoot.GetRegistrationStampByOrgName(issuer.organization.title);
 
                 if (regStamp == null)
                     regStamp = firstRegStamp;
@@ -201,7 +199,7 @@ namespace Briraria.Delo.Medo2.XmlConverters
         /// has a matching title, GetAuthor appends a new author, and that author has no
         /// registration.
         /// </summary>
-        private void AddSingStampFromDelom(ref container containerRoot, documentSignatureStamp delomStamp)
+        private void AddSignStampFromDelom(ref container containerRoot, documentSignatureStamp delomStamp)
         {
             string organization = delomStamp.signer.organization ?? this.OrgRegClassifName;
             issuer containerAuthor = GetAuthor(containerRoot, organization);
